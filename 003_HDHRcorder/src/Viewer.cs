@@ -1,0 +1,10 @@
+using System.Windows.Forms;
+
+namespace HDHRcorder {
+    public partial class Viewer : Form {
+
+        public Viewer() {
+            InitializeComponent();
+        }
+    }
+}
