@@ -1,0 +1,49 @@
+using System;
+using System.IO;
+using Xunit;
+
+namespace HDHRcorder.Tests {
+    public class RcorderTests {
+        // BTV-Externinator names recordings as MountPointName + "\" + name; MONO_IOMAP=all maps the backslashes
+        static string Recording(string dir, string name) => dir.Replace('/', '\\') + "\\" + name;
+
+        static string NewFolder() {
+            string dir = Path.Combine(Path.GetTempPath(), "hdhrcorder-test-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            return dir;
+        }
+
+        [Fact]
+        public void SaveFilePathKeepsAnEarlierRecordingAndTitlesTheWindow() {
+            string dir = NewFolder();
+            File.WriteAllText(Path.Combine(dir, "News-At Nine-2007.ts"), "earlier");
+            using (Rcorder window = new Rcorder()) {
+                window.SaveFilePath = Recording(dir, "News-At Nine-2007.ts");
+
+                Assert.Equal("HDHRcorder -News", window.Text);
+            }
+            Assert.Equal("earlier", File.ReadAllText(Path.Combine(dir, "News-At Nine-2007-1.ts")));
+            Assert.True(File.Exists(Path.Combine(dir, "News-At Nine-2007.ts")));
+            Directory.Delete(dir, true);
+        }
+
+        [Fact]
+        public void StopTimeEarlierThanNowMeansTomorrowAndMinutesCountFromNow() {
+            string dir = NewFolder();
+            using (Rcorder window = new Rcorder()) {
+                window.SaveFilePath = Recording(dir, "Show.ts");
+                Rcorder.stopflag = false;
+
+                window.StopTime = DateTime.Now.AddMinutes(-1).ToShortTimeString();
+                window.UpdateProgress();
+                Assert.False(Rcorder.stopflag);
+
+                window.StopTime = "0";
+                window.UpdateProgress();
+                Assert.True(Rcorder.stopflag);
+            }
+            Rcorder.stopflag = false;
+            Directory.Delete(dir, true);
+        }
+    }
+}
