@@ -7,15 +7,9 @@ namespace HDHRcorder.Tests {
         // BTV-Externinator names recordings as MountPointName + "\" + name; MONO_IOMAP=all maps the backslashes
         static string Recording(string dir, string name) => dir.Replace('/', '\\') + "\\" + name;
 
-        static string NewFolder() {
-            string dir = Path.Combine(Path.GetTempPath(), "hdhrcorder-test-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            return dir;
-        }
-
         [Fact]
         public void SaveFilePathKeepsAnEarlierRecordingAndTitlesTheWindow() {
-            string dir = NewFolder();
+            string dir = TestFolder.New();
             File.WriteAllText(Path.Combine(dir, "News-At Nine-2007.ts"), "earlier");
             using (Rcorder window = new Rcorder()) {
                 window.SaveFilePath = Recording(dir, "News-At Nine-2007.ts");
@@ -29,7 +23,7 @@ namespace HDHRcorder.Tests {
 
         [Fact]
         public void StopTimeEarlierThanNowMeansTomorrowAndMinutesCountFromNow() {
-            string dir = NewFolder();
+            string dir = TestFolder.New();
             using (Rcorder window = new Rcorder()) {
                 window.SaveFilePath = Recording(dir, "Show.ts");
                 Rcorder.stopflag = false;
