@@ -75,6 +75,7 @@ namespace BTVServer
 
         public void Stop()
         {
+            listener.Stop();
             listener.Close();
             thread.Join();
         }

@@ -3,7 +3,6 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
-using LaMarvin.Windows.Forms.ColorPicker;
 using Microsoft.Win32;
 using Melmetec.Classes;
 using BeyondTVLibrary;

@@ -10,7 +10,6 @@ using System.IO;
 using BeyondTVLibrary;
 // These are for the Configuration file. (load/store)
 using Melmetec.Classes;
-using Melmetec.Interface;
 // This is for the Icon.
 using System.Resources;
 using Microsoft.Win32;

@@ -865,5 +865,190 @@ namespace BTV_Externinator
                     break;
             }
         }
+
+        private void setupTheNextExecution(string myType)
+        {
+            int l = -1;
+            bool isActive = false;
+            ulong myNow = (ulong)DateTime.Now.ToFileTime();
+            ListView myListView = TunerListView;
+            System.Timers.Timer launchTimer = launchExecutable;
+            PropertyBagHelper activeBag = myActiveRec(myType);
+            PropertyBagHelper nextBag = new PropertyBagHelper();
+            PropertyBagHelper afterBag = new PropertyBagHelper();
+
+            switch (myType)
+            {
+                case "DVB":
+                    myListView = DVBListView;
+                    launchTimer = launchExecutableDVB;
+                    break;
+
+                case "HDHR0":
+                    l = this.findHDHR(0);
+                    myListView = HDHRListView;
+                    launchTimer = launchExecutableHDHR0;
+                    isActive = objState.ActiveHDHR0;
+                    break;
+
+                case "HDHR1":
+                    l = this.findHDHR(1);
+                    myListView = HDHRListView;
+                    launchTimer = launchExecutableHDHR1;
+                    isActive = objState.ActiveHDHR1;
+                    break;
+
+                case "QAM":
+                    myListView = QAMListView;
+                    launchTimer = launchExecutableQAM;
+                    isActive = activeQAMBag["ActualStart"] != "";
+                    break;
+
+                default:
+                    isActive = objState.ActiveRec;
+                    break;
+            }
+
+            if (myType.Substring(0, 3) != "HDH" && myListView.Items.Count > 0)
+            {
+                l = 0;
+            }
+
+            if (objPara.Connected == false || l == -1)
+            {
+                launchTimer.Stop();
+                return;
+            }
+
+            int myTunerNumber = Convert.ToInt32(myListView.Items[l].SubItems[0].Text);
+
+            // the earliest recording still ahead on the marked tuner, and the one after it
+            foreach (PropertyBagHelper myBag in this.UpcomingBag)
+            {
+                if (Utils.getTunerNumber(myBag, 1, TunerBag) != myTunerNumber || Convert.ToUInt64(myBag["ActualStart"]) <= myNow
+                    || (isActive && myBag["ActualStart"] == activeBag["ActualStart"] && myBag["UniqueChannelID"] == activeBag["UniqueChannelID"]))
+                {
+                    continue;
+                }
+
+                if (nextBag.Count == 0 || Convert.ToUInt64(myBag["ActualStart"]) < Convert.ToUInt64(nextBag["ActualStart"]))
+                {
+                    afterBag = nextBag;
+                    nextBag = myBag;
+                }
+                else if (afterBag.Count == 0 || Convert.ToUInt64(myBag["ActualStart"]) < Convert.ToUInt64(afterBag["ActualStart"]))
+                {
+                    afterBag = myBag;
+                }
+            }
+
+            if (nextBag.Count > 0)
+            {
+                nextBag = Utils.copyMyBag(nextBag);
+                nextBag["Extension"] = Utils.myExtension(TunerBag[myTunerNumber - 1]);
+                nextBag["PadAfter"] = (afterBag.Count > 0 && Convert.ToUInt64(afterBag["ActualStart"]) <
+                    Convert.ToUInt64(nextBag["ActualStart"]) + Convert.ToUInt64(nextBag["ActualDuration"])) ? "False" : "True";
+            }
+
+            if (isActive && nextBag.Count > 0 && Convert.ToUInt64(nextBag["ActualStart"]) <
+                Convert.ToUInt64(activeBag["ActualStart"]) + Convert.ToUInt64(activeBag["ActualDuration"]))
+            {
+                setBackToBack(myType, true);
+                changeEndTimer(myType, activeBag);
+            }
+            else
+            {
+                setBackToBack(myType, false);
+            }
+
+            changeExecTimer(myType, nextBag);
+        }
+
+        private void setupThisRecording()
+        {
+            if (objState.ActiveRec)
+            {
+                // Restart: the padding is already in the active recording's duration
+                autoExecBag = Utils.copyMyBag(activeRecBag);
+                autoExecBag["PadAfter"] = "False";
+            }
+            else
+            {
+                BTVGuideData myGuideData = new BTVGuideData(objPara.HostName, objPara.Port);
+                ulong myNow = (ulong)DateTime.Now.ToFileTime();
+                int myTunerNumber = Convert.ToInt32(TunerListView.Items[0].SubItems[0].Text);
+
+                PropertyBagHelper myBag = new PropertyBagHelper(myGetEpisodeByStationAndTime(currentSessionBag["UniqueChannelID"], myNow, myGuideData), 1);
+
+                myBag["ActualStart"] = myNow.ToString();
+                myBag["ActualDuration"] = Convert.ToString(Convert.ToUInt64(myBag["Start"]) + Convert.ToUInt64(myBag["Duration"]) - myNow);
+                myBag["Extension"] = Utils.myExtension(TunerBag[myTunerNumber - 1]);
+                myBag["MountPointName"] = objPara.DefaultFolder;
+
+                autoExecBag = myBag;
+            }
+
+            executeARecording("Firewire");
+            updateSessionAndTuner();
+        }
+
+        private void startNextSetup(string myType)
+        {
+            switch (myType)
+            {
+                case "Firewire":
+                    nextExec.Start();
+                    break;
+
+                case "HDHR0":
+                    nextHDHR0.Start();
+                    break;
+
+                case "HDHR1":
+                    nextHDHR1.Start();
+                    break;
+
+                case "QAM":
+                    nextQAM.Start();
+                    break;
+
+                default:
+                    setupTheNextExecution(myType);
+                    break;
+            }
+        }
+
+        private void stopExec(string myType)
+        {
+            switch (myType)
+            {
+                case "DVB":
+                    launchExecutableDVB.Stop();
+                    break;
+
+                case "Firewire":
+                    launchExecutable.Stop();
+                    nextExec.Stop();
+                    break;
+
+                case "HDHR0":
+                    launchExecutableHDHR0.Stop();
+                    nextHDHR0.Stop();
+                    break;
+
+                case "HDHR1":
+                    launchExecutableHDHR1.Stop();
+                    nextHDHR1.Stop();
+                    break;
+
+                case "QAM":
+                    launchExecutableQAM.Stop();
+                    nextQAM.Stop();
+                    break;
+            }
+
+            resetAutoExec(myType);
+            myLog(myType + ": No External tuner, the automatic recording is stopped");
+        }
     }
 }

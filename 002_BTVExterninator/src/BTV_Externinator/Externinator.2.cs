@@ -591,7 +591,7 @@ namespace BTV_Externinator
 			this.linkDonations.Size = new System.Drawing.Size(328, 24);
 			this.linkDonations.TabIndex = 73;
 			this.linkDonations.TabStop = true;
-			this.linkDonations.Text = this.myDonation;
+			this.linkDonations.Text = myDonation;
 			this.linkDonations.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			this.linkDonations.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.Click_Link);
 			//
@@ -656,7 +656,7 @@ namespace BTV_Externinator
 			this.linkWeb.Size = new System.Drawing.Size(328, 24);
 			this.linkWeb.TabIndex = 1;
 			this.linkWeb.TabStop = true;
-			this.linkWeb.Text = this.myLink;
+			this.linkWeb.Text = myLink;
 			this.linkWeb.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			this.linkWeb.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.Click_Link);
 			//

@@ -5,7 +5,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Data.OleDb;
-using BTVLib;
 using Microsoft.Win32;
 
 namespace BTV_Externinator

@@ -44,6 +44,7 @@ namespace BTV_Externinator
       this.btnSignalRecordNow.TabIndex = 135;
       this.btnSignalRecordNow.Text = "Record now";
       this.btnSignalRecordNow.Visible = false;
+      this.btnSignalRecordNow.Click += new System.EventHandler(this.btnSignalRecordNow_Click);
       //
       // cboxSignalExtRec
       //

@@ -8,7 +8,6 @@ namespace BTV_Externinator {
    using Melmetec;
    using Melmetec.Classes;
    using LaMarvin.Windows.Forms;
-   using MultiLineListBox;
 
    public partial class Externinator : System.Windows.Forms.Form {
 

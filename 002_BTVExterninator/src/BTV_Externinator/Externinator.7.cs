@@ -62,7 +62,7 @@ namespace BTV_Externinator
 
             if (searchHelper["Duration"] != "")
             {
-                totalMin = Convert.ToInt64(searchHelper["Duration"]) / DateTime.TicksPerMinute;
+                totalMin = Convert.ToInt64(searchHelper["Duration"]) / TimeSpan.TicksPerMinute;
                 durationTextbase = " - " + Utils.DateToText(searchHelper["Start"])
                                 + " (" + totalMin + " min.)";
             }
@@ -365,7 +365,7 @@ namespace BTV_Externinator
             if (cbAutoExHDHR.Checked)
                 setupTheNextHDHR();
             else
-                launchExecutableDVB.Stop();
+                { launchExecutableHDHR0.Stop(); launchExecutableHDHR1.Stop(); }
             if (cbAutoExQAM.Checked)
                 setupTheNextExecution("QAM");
             else

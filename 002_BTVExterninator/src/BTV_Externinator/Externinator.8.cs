@@ -2,7 +2,6 @@ using System;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Diagnostics;
-using BTVExternLib;
 using BeyondTVLibrary;
 using Melmetec.Classes;
 

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using BeyondTVLibrary;
 using Melmetec;
 using Melmetec.Classes;
-using Melmetec.ShortCuts;
 using Melmetec.Tools;
 
 namespace BTV_Externinator

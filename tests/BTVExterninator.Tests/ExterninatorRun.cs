@@ -1,0 +1,88 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using BTV_Externinator;
+using Melmetec.Classes;
+using Xunit;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace BTVExterninator.Tests
+{
+    /// <summary>
+    /// BTV-Externinator's main form in a settings folder of its own (BTV-Externinator.ini and the language files),
+    /// pointed at the Beyond TV server stand-in started in-process on a free port with the given data file.
+    /// </summary>
+    public sealed class ExterninatorRun : IDisposable
+    {
+        public readonly string Folder = Path.Combine(Path.GetTempPath(), "btvext-" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+        public readonly Externinator Form;
+        private readonly BTVServer.Server server;
+
+        /// <param name="dataFile">the stand-in's data, beside the tests; null leaves the server down</param>
+        public ExterninatorRun(string dataFile = "server.xml", string password = "secret")
+        {
+            Directory.CreateDirectory(Folder);
+            foreach (string language in new[] { "English.txt", "English2.txt" })
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, language), Folder + language);
+            int port = FreePort();
+            File.WriteAllText(Folder + "BTV-Externinator.ini", "Hostname = 127.0.0.1\nPort = " + port + "\nPassword = " + password + "\n");
+            if (dataFile != null)
+            {
+                server = new BTVServer.Server(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, dataFile));
+                server.Start("127.0.0.1", port);
+            }
+            Form = new Externinator(Folder);
+            Get<ClassParameters>("objPara").TimeOut = 100; // the "cannot connect" message closes at once
+        }
+
+        /// <summary>Shows the form as its Main does and waits for the start (read settings, connect, fill) to end.</summary>
+        public void Start()
+        {
+            Form.Show();
+            DateTime limit = DateTime.Now.AddSeconds(60);
+            while (!Form.Enabled && DateTime.Now < limit)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            Assert.True(Form.Enabled, "the start did not end");
+        }
+
+        public T Get<T>(string field)
+        {
+            return (T)typeof(Externinator).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
+        }
+
+        public void Call(string method)
+        {
+            typeof(Externinator).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Form, null);
+        }
+
+        public string Log()
+        {
+            return File.ReadAllText(Folder + "BTV-Externinator.log");
+        }
+
+        public void Dispose()
+        {
+            Form.Dispose();
+            if (server != null)
+                server.Stop();
+            Directory.Delete(Folder, true);
+        }
+
+        private static int FreePort()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+    }
+}
