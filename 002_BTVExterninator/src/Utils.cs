@@ -1414,8 +1414,8 @@ public class Utils
 
 	public static void addAutoLaunch()
 	{
-		RegistryKey rkApp = Registry.CurrentUser.OpenSubKey(
-			@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run", true);
+		RegistryKey rkApp = Registry.CurrentUser.CreateSubKey(
+			@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run");
 		if (rkApp != null)
 		{
 			if(rkApp.GetValue("BTV-Externinator") == null)

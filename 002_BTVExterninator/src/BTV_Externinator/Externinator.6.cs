@@ -703,6 +703,7 @@ namespace BTV_Externinator {
             Fill_Firewire(choice);
          }
          objState.Template = false;
+         cbFirewire_CheckedChanged(sender, e);
       }
 
       #endregion

@@ -676,7 +676,7 @@ namespace BTV_Externinator
         Int32 myMatch = -1;
 
         if (DVICOChannelListView.Items.Count == 0) { ReadDVICOChannelsFromFile(); } // this recreates the DVICOChannelsBag - keep for settings persistence
-        if (DVICOChannelsBag.Length > 1) { myMatch = DVICOChannelsBag.Rank(currentDVICOBag, "UniqueChannelID"); }
+        if (DVICOChannelsBag.Length > 0) { myMatch = DVICOChannelsBag.Rank(currentDVICOBag, "UniqueChannelID"); }
 
         currentDVICOBag["StationName"] = tbDVICOStation.Text;
         currentDVICOBag["RF"] = tbDVICORF.Text;
@@ -698,7 +698,7 @@ namespace BTV_Externinator
       Int32 myMatch = -1;
 
       if (ExtChannelListView.Items.Count == 0) { ReadExtChannelsFromFile(); } // this recreates the HDHRChannelsBag - keep for settings persistence
-      if (HDHRChannelsBag.Length > 1) { myMatch = HDHRChannelsBag.Rank(currentChannelBag, "UniqueChannelID"); }
+      if (HDHRChannelsBag.Length > 0) { myMatch = HDHRChannelsBag.Rank(currentChannelBag, "UniqueChannelID"); }
       
       currentChannelBag["StationName"] = tbChannelStation.Text;
       currentChannelBag["AudioPID"] = tbChannelAudio.Text;
@@ -722,7 +722,7 @@ namespace BTV_Externinator
       Int32 myMatch = -1;
 
       if (ExtChannelListView.Items.Count == 0) { ReadExtChannelsFromFile(); } // this recreates the HDHRChannelsBag - keep for settings persistence
-      if (HDHRChannelsBag.Length > 1) { myMatch = HDHRChannelsBag.Rank(currentChannelPrBag, "UniqueChannelID"); }
+      if (HDHRChannelsBag.Length > 0) { myMatch = HDHRChannelsBag.Rank(currentChannelPrBag, "UniqueChannelID"); }
 
       currentChannelPrBag["StationName"] = tbHDHRPrStation.Text;
       currentChannelPrBag["RF"] = tbHDHRPrRF.Text;

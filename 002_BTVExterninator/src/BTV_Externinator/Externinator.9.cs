@@ -47,7 +47,7 @@ namespace BTV_Externinator
 					// it lets us know if there's a tuner HDHR, and which one (0 or 1)
 				cb = cbHDHRTuner;
 				Lv = HDHRListView;
-				dataHDHR = ((rbHDHRTuner0.Checked == true) ? "0" : "1") + ((rbHDHROTA.Checked == true) ? "OTA" : "QAM") + tbHDHRDevice.Text;
+				dataHDHR = ((rbHDHRTuner0.Checked == true) ? "0" : "1") + ((rbHDHROTA.Checked == true) ? "OTA" : (rbHDHRQ64.Checked == true) ? "Q64" : "QAM") + tbHDHRDevice.Text;
 					// dataHDHR		will be added to dataBoth for management purposes
 				currentTuner = tunerHDHR;
 			}
