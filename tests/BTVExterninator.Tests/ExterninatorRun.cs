@@ -20,7 +20,7 @@ namespace BTVExterninator.Tests
     public sealed class ExterninatorRun : IDisposable
     {
         public readonly string Folder = Path.Combine(Path.GetTempPath(), "btvext-" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
-        public readonly Externinator Form;
+        public Externinator Form { get; private set; }
         private readonly BTVServer.Server server;
 
         /// <param name="dataFile">the stand-in's data, beside the tests; null leaves the server down</param>
@@ -53,6 +53,16 @@ namespace BTVExterninator.Tests
             Assert.True(Form.Enabled, "the start did not end");
         }
 
+        /// <summary>Closes the form (File > Exit) and starts the program again on the same folder.</summary>
+        public void Restart()
+        {
+            Form.Close();
+            Form.Dispose();
+            Form = new Externinator(Folder);
+            Get<ClassParameters>("objPara").TimeOut = 100;
+            Start();
+        }
+
         public T Get<T>(string field)
         {
             return (T)typeof(Externinator).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
@@ -76,7 +86,7 @@ namespace BTVExterninator.Tests
             Directory.Delete(Folder, true);
         }
 
-        private static int FreePort()
+        public static int FreePort()
         {
             TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
