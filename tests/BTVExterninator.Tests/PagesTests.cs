@@ -63,7 +63,7 @@ namespace BTVExterninator.Tests
         /// <summary>The program started on the page tests' server data, showing the given pages.</summary>
         private static ExterninatorRun Started(params string[] tabControlsAndPages)
         {
-            ExterninatorRun run = new ExterninatorRun("pages.xml", "pw");
+            ExterninatorRun run = new ExterninatorRun("pages.xml", "Pw");
             run.Start();
             run.Show(tabControlsAndPages);
             return run;
@@ -179,7 +179,7 @@ namespace BTVExterninator.Tests
         [Fact]
         public void GuideUpdateNowRunsToTheEndThenLogsTheRebootFailureAndTheDailyUpdateSetsTheTimer()
         {
-            using (ExterninatorRun run = new ExterninatorRun("guide.xml", "pw"))
+            using (ExterninatorRun run = new ExterninatorRun("guide.xml", "Pw"))
             {
                 run.Start();
                 string before = run.Get<Label>("lblLastGuideDate").Text;

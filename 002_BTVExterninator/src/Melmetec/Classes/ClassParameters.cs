@@ -214,7 +214,7 @@ namespace Melmetec.Classes
 							case "hostname": prHostName = myString[1]; break;
 							case "port": prPort = Convert.ToInt32(myString[1]); break;
 							case "language": prLanguage = Utils.Capitalize(myString[1]); break;
-							case "password": prPassword = myString[1]; break;
+							case "password": prPassword = myLVI.Text.Split(new Char[] {'='}, 2)[1].Trim(); break;
 							case "maxsearch": prMaxSearch = Convert.ToInt32(myString[1]); break;
 							case "refreshtimer": prRefreshTimer = myString[1]; break;
 							case "height": prHeight = Convert.ToInt32(myString[1]); break;
