@@ -23,7 +23,7 @@ namespace BTVExterninator.Tests
         public readonly Externinator Form;
         private readonly BTVServer.Server server;
 
-        /// <param name="dataFile">the stand-in's data, beside the tests; null leaves the server down</param>
+        /// <param name="dataFile">the stand-in's data, beside the tests ({Folder} in it stands for the settings folder); null leaves the server down</param>
         public ExterninatorRun(string dataFile = "server.xml", string password = "secret")
         {
             Directory.CreateDirectory(Folder);
@@ -33,7 +33,8 @@ namespace BTVExterninator.Tests
             File.WriteAllText(Folder + "BTV-Externinator.ini", "Hostname = 127.0.0.1\nPort = " + port + "\nPassword = " + password + "\n");
             if (dataFile != null)
             {
-                server = new BTVServer.Server(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, dataFile));
+                File.WriteAllText(Folder + "server.xml", File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, dataFile)).Replace("{Folder}", Folder));
+                server = new BTVServer.Server(Folder + "server.xml");
                 server.Start("127.0.0.1", port);
             }
             Form = new Externinator(Folder);
@@ -58,9 +59,15 @@ namespace BTVExterninator.Tests
             return (T)typeof(Externinator).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
         }
 
-        public void Call(string method)
+        public object Call(string method, params object[] arguments)
         {
-            typeof(Externinator).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Form, null);
+            return typeof(Externinator).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Form, arguments);
+        }
+
+        /// <summary>Runs a timer's Elapsed handler, as the timer does when it is due.</summary>
+        public void Elapse(string handler)
+        {
+            Call(handler, null, null);
         }
 
         public string Log()
@@ -70,6 +77,9 @@ namespace BTVExterninator.Tests
 
         public void Dispose()
         {
+            foreach (FieldInfo field in typeof(Externinator).GetFields(BindingFlags.NonPublic | BindingFlags.Instance))
+                if (field.FieldType == typeof(System.Timers.Timer))
+                    ((System.Timers.Timer)field.GetValue(Form)).Stop();
             Form.Dispose();
             if (server != null)
                 server.Stop();

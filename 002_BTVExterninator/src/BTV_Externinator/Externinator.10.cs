@@ -458,6 +458,7 @@ namespace BTV_Externinator
             cbDelay.Visible = cbDelayRec.Checked;
             tbClosing.Visible = cbClosing.Checked;
             setTunerChannel(cbTunerChannel.Checked);
+            if (objState.Reading) return; // the tuner's settings are being shown, not changed
 
             tunerFirewire.BlockRecording = cbBlock.Checked;
             tunerFirewire.Channel = this.tbTunerChannel.Text;
@@ -479,6 +480,7 @@ namespace BTV_Externinator
 
         private void cbHDHR_CheckedChanged(object sender, EventArgs e)
         {
+            if (objState.Reading) return; // the tuner's settings are being shown, not changed
             tunerHDHR.Executable = this.tbExecHDHR.Text;
             tunerHDHR.Executable2 = this.tbExecHDHR1.Text;
             tunerHDHR.HRCCable = cbHDHRHrc.Checked;

@@ -984,6 +984,7 @@ namespace BTV_Externinator
                 myBag["ActualDuration"] = Convert.ToString(Convert.ToUInt64(myBag["Start"]) + Convert.ToUInt64(myBag["Duration"]) - myNow);
                 myBag["Extension"] = Utils.myExtension(TunerBag[myTunerNumber - 1]);
                 myBag["MountPointName"] = objPara.DefaultFolder;
+                myBag["SourceIndex"] = Convert.ToString(myTunerNumber - 1);
 
                 autoExecBag = myBag;
             }
