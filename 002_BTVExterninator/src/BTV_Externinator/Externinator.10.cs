@@ -445,6 +445,7 @@ namespace BTV_Externinator
 
         private void cbDVICO_CheckedChanged(object sender, EventArgs e)
         {
+            if (objState.Reading) return; // the tuner's settings are being shown, not changed
             tunerQAM.DVICODual = cbDVICODual.Checked;
             tunerQAM.Executable = tbQAMFile.Text;
             if (objState.Reading == false)
