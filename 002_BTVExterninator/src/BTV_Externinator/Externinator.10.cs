@@ -445,7 +445,10 @@ namespace BTV_Externinator
 
         private void cbDVICO_CheckedChanged(object sender, EventArgs e)
         {
-            if (objState.Reading) return; // the tuner's settings are being shown, not changed
+            if (objState.Reading)
+            {
+                return;
+            }
             tunerQAM.DVICODual = cbDVICODual.Checked;
             tunerQAM.Executable = tbQAMFile.Text;
             if (objState.Reading == false)
@@ -459,7 +462,10 @@ namespace BTV_Externinator
             cbDelay.Visible = cbDelayRec.Checked;
             tbClosing.Visible = cbClosing.Checked;
             setTunerChannel(cbTunerChannel.Checked);
-            if (objState.Reading) return; // the tuner's settings are being shown, not changed
+            if (objState.Reading)
+            {
+                return;
+            }
 
             tunerFirewire.BlockRecording = cbBlock.Checked;
             tunerFirewire.Channel = this.tbTunerChannel.Text;
@@ -481,7 +487,10 @@ namespace BTV_Externinator
 
         private void cbHDHR_CheckedChanged(object sender, EventArgs e)
         {
-            if (objState.Reading) return; // the tuner's settings are being shown, not changed
+            if (objState.Reading)
+            {
+                return;
+            }
             tunerHDHR.Executable = this.tbExecHDHR.Text;
             tunerHDHR.Executable2 = this.tbExecHDHR1.Text;
             tunerHDHR.HRCCable = cbHDHRHrc.Checked;
