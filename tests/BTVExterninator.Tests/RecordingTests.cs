@@ -196,6 +196,7 @@ namespace BTVExterninator.Tests
                 Button recordNow = run.Get<Button>("btnSignalRecordNow");
                 Application.DoEvents();
                 Assert.True(recordNow.Visible);
+                Assert.Equal("Record now", recordNow.Text);
 
                 recordNow.PerformClick();
                 string original = run.Folder + "Market Day-(Apples)-" + Today + "-1.mpg";

@@ -80,7 +80,7 @@ namespace BTV_Externinator
 					}
 					else
 					{
-						setTunerRec(true, btnSignalRecordNow.Text);
+						setTunerRec(true, "Record now");
 					}
 				}
 			}
