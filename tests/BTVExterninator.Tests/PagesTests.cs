@@ -293,6 +293,7 @@ namespace BTVExterninator.Tests
                 Mark(run, "tabHDHomeRun", "cbHDHRTuner", 0, "btnAddHDHR");
                 Assert.Equal(new[] { "Q64", "OTA" }, run.Column("HDHRListView", 4));
                 Mark(run, "tabAutoQAM", "cbQAMTuner", 1, "btnAddQAM");
+                run.Get<TextBox>("tbDVBScript").Text = "/usr/local/bin/dvbrecord";
                 Mark(run, "tabAutoDVB", "cbDVBTuner", 0, "btnAddDVB");
                 Mark(run, "tabAutoDVB", "cbDVBTuner", 3, "btnAddDVB"); // None
                 run.Show("tabControlExternal", "tabHDHomeRun");
@@ -308,6 +309,7 @@ namespace BTVExterninator.Tests
                 Assert.Equal(new[] { "1 | OTA | 1038ABCD" }, run.Get<ListView>("HDHRListView").Items.Cast<ListViewItem>().Select(item => item.Text + " | " + item.SubItems[4].Text + " | " + item.SubItems[5].Text));
                 Assert.Equal(new[] { "2" }, run.Column("QAMListView", 0));
                 Assert.Empty(run.Get<ListView>("DVBListView").Items);
+                Assert.Equal("/usr/local/bin/dvbrecord", run.Get<TextBox>("tbDVBScript").Text);
             }
         }
 

@@ -40,6 +40,7 @@ namespace BTV_Externinator
 				cb = cbDVBTuner;
 				Lv = DVBListView;
 				currentTuner = tunerDVB;
+				tunerDVB.Executable = tbDVBScript.Text;
 			}
 			else if (btnAddHDHR.ContainsFocus == true)
 			{
