@@ -286,7 +286,7 @@ namespace HDHRcorder {
                 PacketReader.flush();
             }
             if (useSilicondustSave) {
-                if (filesize == 0 && File.Exists(filepath)) {
+                if (File.Exists(filepath)) {
                     filesize = new FileInfo(filepath).Length;
                     if (hidefile) {
                         File.SetAttributes(filepath, FileAttributes.Hidden);

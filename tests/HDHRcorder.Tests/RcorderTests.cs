@@ -39,5 +39,24 @@ namespace HDHRcorder.Tests {
             Rcorder.stopflag = false;
             Directory.Delete(dir, true);
         }
+
+        [Fact]
+        public void SilicondustSaveReadsTheGrowingFileSizeOnEveryTick() {
+            string dir = TestFolder.New();
+            string file = Path.Combine(dir, "Show.ts");
+            using (Rcorder window = new Rcorder()) {
+                window.setSilicondustSave();
+                window.SaveFilePath = Recording(dir, "Show.ts");
+                window.StopTime = "5";
+                Rcorder.filesize = 0;
+                File.WriteAllBytes(file, new byte[188]);
+                window.UpdateProgress();
+                File.WriteAllBytes(file, new byte[3 * 1024 * 1024]);
+                window.UpdateProgress();
+
+                Assert.Equal(3 * 1024 * 1024, Rcorder.filesize);
+            }
+            Directory.Delete(dir, true);
+        }
     }
 }
