@@ -8,6 +8,7 @@ using System.Threading.Tasks;
 using Xunit;
 
 namespace HDHRcorder.Tests {
+    [Collection("Rcorder statics")]
     public class PacketReaderTests {
         static readonly byte[] Exit = { 0x45, 0x58, 0x49, 0x54 };
         static byte[] Ts(byte fill) => Enumerable.Range(0, 7 * 188).Select(i => i % 188 == 0 ? (byte)0x47 : fill).ToArray();

@@ -3,6 +3,7 @@ using System.IO;
 using Xunit;
 
 namespace HDHRcorder.Tests {
+    [Collection("Rcorder statics")]
     public class RcorderTests {
         // BTV-Externinator names recordings as MountPointName + "\" + name; MONO_IOMAP=all maps the backslashes
         static string Recording(string dir, string name) => dir.Replace('/', '\\') + "\\" + name;
@@ -48,6 +49,7 @@ namespace HDHRcorder.Tests {
                 window.setSilicondustSave();
                 window.SaveFilePath = Recording(dir, "Show.ts");
                 window.StopTime = "5";
+                Rcorder.stopflag = false;
                 Rcorder.filesize = 0;
                 File.WriteAllBytes(file, new byte[188]);
                 window.UpdateProgress();
