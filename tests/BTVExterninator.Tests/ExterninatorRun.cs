@@ -46,12 +46,12 @@ namespace BTVExterninator.Tests
         {
             Form.Show();
             DateTime limit = DateTime.Now.AddSeconds(60);
-            while (!Form.Enabled && DateTime.Now < limit)
+            while (!Get<TabControl>("tabControlMain").Enabled && DateTime.Now < limit)
             {
                 Application.DoEvents();
                 Thread.Sleep(10);
             }
-            Assert.True(Form.Enabled, "the start did not end");
+            Assert.True(Get<TabControl>("tabControlMain").Enabled, "the start did not end");
         }
 
         /// <summary>Closes the form (File > Exit) and starts the program again on the same folder.</summary>

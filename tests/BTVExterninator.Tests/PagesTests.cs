@@ -107,6 +107,20 @@ namespace BTVExterninator.Tests
         }
 
         [Fact]
+        public void AppliedParametersAreKeptInTheIniAtExitAfterTheControlsWereSaved()
+        {
+            using (ExterninatorRun run = Started())
+            {
+                run.Get<TextBox>("confRefresh").Text = "3";
+                run.Click("Click_Apply");
+                run.Get<ColorPicker>("Background").Color = Color.Khaki;
+
+                run.Form.Close();
+                Assert.Contains("RefreshTimer = 3", File.ReadAllText(run.Folder + "BTV-Externinator.ini"));
+            }
+        }
+
+        [Fact]
         public void AppearanceAndControlsAreKeptInTheXmlAndReadBackOnTheNextStart()
         {
             using (ExterninatorRun run = Started())

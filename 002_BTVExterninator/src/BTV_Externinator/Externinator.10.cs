@@ -328,7 +328,6 @@ namespace BTV_Externinator
             tunerHDHR.Add(HDHRListView);
             tunerQAM.Add(QAMListView);
             Utils.SaveSettings(ControlsPath, Controls, tunerDVB, tunerFirewire, tunerHDHR, tunerQAM);
-            objPara.Saved = true;
         }
 
         private void SaveDVICOChannelsToFile()

@@ -383,7 +383,7 @@ namespace BTV_Externinator {
          }
          objPara.Saved = true;
          objState.Reading = false;
-         this.Enabled = true;
+         tabControlMain.Enabled = true;
          DecreaseWait();
       }
 
@@ -396,7 +396,7 @@ namespace BTV_Externinator {
          this.ClientSize      = new System.Drawing.Size(objPara.Width, objPara.Height);
          this.Location        = new System.Drawing.Point(objPara.LocationX, objPara.LocationY);
 
-         this.Enabled = false;
+         tabControlMain.Enabled = false;
          launchExterninator.Start();
       }
 
