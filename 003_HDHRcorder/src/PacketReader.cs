@@ -54,8 +54,8 @@ namespace HDHRcorder {
                     if (n == 4 && data[0] == 0x45 && data[1] == 0x58 && data[2] == 0x49 && data[3] == 0x54) {  // EXIT
                         if (!Rcorder.nocancel) {
                             Trace.WriteLine("Received EXIT packet on UDP port, shutting down");
-                            Rcorder.stopflag = true;
                             flush();
+                            Rcorder.stopflag = true;
                         }
                     } else if (n > 0 && n % 188 == 0 && data[0] == 0x47) {    // Transport stream packets
                         lock (writing) {
