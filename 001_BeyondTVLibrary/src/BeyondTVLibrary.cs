@@ -182,7 +182,11 @@ namespace BeyondTVLibrary {
         public void RemoveSingleValue(string propertyName, string propertyValue)
         {
             if(innerTable.ContainsKey(propertyName))
+            {
                 ((ArrayList)innerTable[propertyName]).Remove(propertyValue);
+                if (((ArrayList)innerTable[propertyName]).Count == 0)
+                    innerTable.Remove(propertyName);
+            }
         }
 
         public bool Contains(string propertyName)
@@ -294,7 +298,7 @@ namespace BeyondTVLibrary {
 
         public int Count
         {
-            get { return innerTable.Count; }
+            get { return this.ToPropertyBag().Properties.Length; }
         }
 
         public void CopyTo(Array array, int index)
@@ -377,21 +381,21 @@ namespace BeyondTVLibrary {
                         {
                             case "SearchDisplayTitle":
                             case "SeriesDisplayTitle":
-                                innerTable["DisplayTitle"] = values;
+                                innerTable["DisplayTitle"] = values = innerTable["DisplayTitle"] as ArrayList ?? values;
                                 break;
                             case "SeriesDescription":
                             case "EpisodeDescription":
-                                innerTable["Description"] = values;
+                                innerTable["Description"] = values = innerTable["Description"] as ArrayList ?? values;
                                 break;
                             case "TargetDuration":
-                                innerTable["Duration"] = values;
+                                innerTable["Duration"] = values = innerTable["Duration"] as ArrayList ?? values;
                                 break;
                             case "TargetStart":
-                                innerTable["Start"] = values;
+                                innerTable["Start"] = values = innerTable["Start"] as ArrayList ?? values;
                                 break;
                             case "TMSChannel":
                             case "DisplayedChannelID":
-                                innerTable["Channel"] = values;
+                                innerTable["Channel"] = values = innerTable["Channel"] as ArrayList ?? values;
                                 break;
                             default:
                                 innerTable[prop.Name] = values;
@@ -399,11 +403,13 @@ namespace BeyondTVLibrary {
                         }
                     }
 
-                    if (!values.Contains(prop.Value))
-                        if (prop.Name == "Channel" || prop.Name == "TMSChannel" || prop.Name == "DisplayedChannelID" )
+                    if (prop.Name == "Channel" || prop.Name == "TMSChannel" || prop.Name == "DisplayedChannelID" )
+                    {
+                        if (!values.Contains(prop.Value.TrimStart('0')))
                             values.Add(prop.Value.TrimStart('0'));
-                        else
-                            values.Add(prop.Value);
+                    }
+                    else if (!values.Contains(prop.Value))
+                        values.Add(prop.Value);
                 }
             }
         }

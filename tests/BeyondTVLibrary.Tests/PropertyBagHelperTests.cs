@@ -56,6 +56,28 @@ namespace BeyondTVLibrary.Tests
         }
 
         [Fact]
+        public void CountIsTheNumberOfValuesSoAnArraySizedByItTakesTheCopy()
+        {
+            PropertyBagHelper helper = new PropertyBagHelper(Bag("Channel", "12", "Channel", "13", "Title", "A"));
+
+            Assert.Equal(3, helper.Count);
+            Assert.Equal(3, new System.Collections.ArrayList(helper).Count);
+        }
+
+        [Fact]
+        public void RemovingTheOnlyValueRemovesTheName()
+        {
+            PropertyBagHelper helper = new PropertyBagHelper(Bag("Title", "A"));
+
+            helper.RemoveSingleValue("Title", "A");
+
+            Assert.False(helper.Contains("Title"));
+            Assert.Equal(string.Empty, helper["Title"]);
+            helper["Title"] = "B";
+            Assert.Equal("B", helper["Title"]);
+        }
+
+        [Fact]
         public void FromChannelsXMLReadsEachChannelsPairs()
         {
             string xml = "<Channels>"
