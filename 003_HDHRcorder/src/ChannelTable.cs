@@ -29,16 +29,16 @@ namespace HDHRcorder {
                         if (name != null && value != null)
                             switch (name) {
                                 case "RF":
-                                    channelInfo.rf = Int32.Parse(value);
+                                    Int32.TryParse(value, out channelInfo.rf);
                                     break;
                                 case "Program":
-                                    channelInfo.program = Int32.Parse(value);
+                                    Int32.TryParse(value, out channelInfo.program);
                                     break;
                                 case "StationName":
                                     channelInfo.station = value;
                                     break;
                                 case "Channel":
-                                    channelInfo.cableChannel = Int32.Parse(value);
+                                    Int32.TryParse(value, out channelInfo.cableChannel);
                                     break;
                                 default:
                                     break;

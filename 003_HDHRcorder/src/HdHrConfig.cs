@@ -26,6 +26,8 @@ namespace HDHRcorder {
             }
             catch (Exception) {
                 Trace.WriteLine("Unable to launch " + fullpath);
+                exitCode = -1;
+                return;
             }
             System.IO.StreamReader es = process.StandardOutput;
             response = es.ReadToEnd();

@@ -86,6 +86,10 @@ namespace HDHRcorder {
                 ErrorMessage("Invalid port number " + xarg);
                 return;
             }
+            if (ix == args.Length) {
+                ErrorMessage("Not enough arguments");
+                return;
+            }
             xarg = args[ix++];
             for (; ix < args.Length; ix++) {
                 xarg = xarg + " " + args[ix];

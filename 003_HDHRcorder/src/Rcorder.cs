@@ -331,6 +331,7 @@ namespace HDHRcorder {
 
             IPEndPoint ep = new IPEndPoint(IPAddress.Any, 0);
             while (!stopflag) {
+                if (!udp.Client.Poll(1000000, SelectMode.SelectRead)) continue;    // Nothing for a second, check the stop flag again
                 Byte[] data = udp.Receive(ref ep);
                 if (data.Length == 4 &&
                     data[0] == 0x45 &&
@@ -347,7 +348,7 @@ namespace HDHRcorder {
             }
             if (useSilicondustSave && silicondustSaver != null) {
                 silicondustSaver.kill();
-            } else {
+            } else if (fs != null) {
                 // Close the file
                 fs.Close();
             }

@@ -13,7 +13,7 @@ namespace HDHRcorder.Tests {
         static readonly byte[] Exit = { 0x45, 0x58, 0x49, 0x54 };
         static byte[] Ts(byte fill) => Enumerable.Range(0, 7 * 188).Select(i => i % 188 == 0 ? (byte)0x47 : fill).ToArray();
 
-        static int FreePort() {
+        internal static int FreePort() {
             UdpClient u = new UdpClient(0);
             int port = ((IPEndPoint)u.Client.LocalEndPoint).Port;
             u.Close();

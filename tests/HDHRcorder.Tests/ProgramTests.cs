@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Windows.Forms;
@@ -10,6 +11,7 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace HDHRcorder.Tests {
+    [Collection("Rcorder statics")]
     public class ProgramTests {
         class Messages : TraceListener {
             public List<string> Lines = new List<string>();
@@ -23,7 +25,23 @@ namespace HDHRcorder.Tests {
         [InlineData("Invalid program number x", "0", "94", "x", "2", "5002", "x.ts")]
         [InlineData("Invalid port number y", "1038ABCD", "1", "94", "3", "10:30", "PM", "y", "x.ts")]
         public void BadArgumentsGiveTheirMessage(string message, params string[] args) {
-            Settings.Default.CliConfigPath = typeof(Rcorder).Assembly.Location;
+            Assert.Contains(message, Run(typeof(Rcorder).Assembly.Location, args));
+        }
+
+        [Fact]
+        public void AToolThatCannotBeLaunchedGivesItsMessage() {
+            string dir = TestFolder.New();
+            try {
+                Assert.Contains("Unable to get port, exiting", Run(Path.Combine(dir, "hdhomerun_config"),
+                    "1038ABCD", "tuner0", "94", "3", "2", PacketReaderTests.FreePort().ToString(), Path.Combine(dir, "Show.ts")));
+            } finally {
+                PacketReader.flush();
+            }
+            Directory.Delete(dir, true);
+        }
+
+        static List<string> Run(string tool, params string[] args) {
+            Settings.Default.CliConfigPath = tool;
             Settings.Default.IpAddr = IPAddress.Loopback.ToString();
             Messages messages = new Messages();
             Trace.Listeners.Add(messages);
@@ -36,7 +54,7 @@ namespace HDHRcorder.Tests {
                 closer.Stop();
                 Trace.Listeners.Remove(messages);
             }
-            Assert.Contains(message, messages.Lines);
+            return messages.Lines;
         }
     }
 }
