@@ -215,7 +215,7 @@ public class Utils
 				myNewText = "000"+myText;
 				break;
 			case 0:
-				myNewText = "000";
+				myNewText = "0000";
 				break;
 		}
 		return myNewText;
@@ -1095,6 +1095,10 @@ public class Utils
 				{
 					newBag[prop.Name] = bagHelper["Title"];
 				}
+				else
+				{
+					newBag[prop.Name] = prop.Value;
+				}
 			}
 			else
 			{
@@ -1148,6 +1152,7 @@ public class Utils
 		{
 			if (File.Exists(file+".bak"))
 			{
+				File.SetAttributes(file+".bak", FileAttributes.Normal);
 				File.Delete(file+".bak");
 				File.Move(file,file+".bak");
 			}

@@ -185,6 +185,21 @@ namespace BTVExterninator.Tests
         }
 
         [Fact]
+        public void ALaunchOrAPaddingEndAlreadyDueFiresAtOnce()
+        {
+            using (ExterninatorRun run = new ExterninatorRun())
+            {
+                run.Start();
+                long now = DateTime.Now.ToFileTime(), second = 10000000;
+
+                run.Call("changeExecTimer", "QAM", Bag("ActualStart", (now + 10 * second).ToString(), "ActualDuration", "600000000", "DisplayTitle", "City Quiz")); // within the 45 s lead
+                Pump(() => run.Log().Contains("QAM: Auto execution..."));
+                run.Call("changeEndTimer", "Firewire", Bag("ActualStart", (now - 600 * second).ToString(), "ActualDuration", (605 * second).ToString(), "DisplayTitle", "Garden Hour")); // inside the padding
+                Pump(() => run.Log().Contains("TUNER: Closing part..."));
+            }
+        }
+
+        [Fact]
         public void RecordNowRecordsTheShowOnAirToItsEndAndRestartGoesOnInTheNextFile()
         {
             using (ExterninatorRun run = StartRecording(true))

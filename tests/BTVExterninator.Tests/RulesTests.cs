@@ -65,6 +65,16 @@ namespace BTVExterninator.Tests
             Assert.DoesNotContain(new[] { "Start", "Duration", "Color", "Extension", "PadAfter", "Reason" }, bag.Contains);
         }
 
+        [Fact]
+        public void FixMyBagShortensOnlyACombinedDisplayTitleAndKeepsTheOthers()
+        {
+            PropertyBagHelper combined = Utils.fixMyBag(Bag("Title=City Quiz", "EpisodeTitle=Final", "DisplayTitle=City Quiz - Final", "SortableName=City Quiz - Final"));
+            PropertyBagHelper plain = Utils.fixMyBag(Bag("Title=Movies", "EpisodeTitle=", "DisplayTitle=Night Train", "SortableName=Night Train"));
+
+            Assert.Equal(new[] { "City Quiz", "City Quiz", "Final" }, new[] { combined["DisplayTitle"], combined["SortableName"], combined["EpisodeTitle"] });
+            Assert.Equal(new[] { "Night Train", "Night Train" }, new[] { plain["DisplayTitle"], plain["SortableName"] });
+        }
+
         private static string Channel(string id, string number, string display)
         {
             return "<Channel><Property><Name>UniqueChannelID</Name><Value>" + id + "</Value></Property><Property><Name>TMSChannel</Name><Value>"

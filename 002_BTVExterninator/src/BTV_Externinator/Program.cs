@@ -103,9 +103,9 @@ namespace BTV_Externinator
 		}
 
 		private void updateTimer(System.Timers.Timer thisTimer, PropertyBagHelper myBag, ulong myOffSet) {
-			thisTimer.Interval = (Convert.ToDouble(myBag["ActualStart"]) + 
+			thisTimer.Interval = Math.Max(1.0, (Convert.ToDouble(myBag["ActualStart"]) + 
 				Convert.ToDouble(myBag["ActualDuration"]) - 
-				Convert.ToDouble(DateTime.Now.ToFileTime()) - myOffSet) / 10000.0;
+				Convert.ToDouble(DateTime.Now.ToFileTime()) - myOffSet) / 10000.0);
 		}
 
 		private void changeEndTimer(string myType, PropertyBagHelper myBag) {
@@ -192,8 +192,8 @@ namespace BTV_Externinator
 				unTimer.Stop();
 				return;
 			}
-			unTimer.Interval = (Convert.ToDouble(myExecBag["ActualStart"]) -
-				Convert.ToDouble(DateTime.Now.ToFileTime()) - myOffSet) / 10000.0;
+			unTimer.Interval = Math.Max(1.0, (Convert.ToDouble(myExecBag["ActualStart"]) -
+				Convert.ToDouble(DateTime.Now.ToFileTime()) - myOffSet) / 10000.0);
 			unTimer.Start();
 			myLog(myType + ": Setting up to record \"" +
 				myExecBag["DisplayTitle"] + "\" at " +
@@ -239,7 +239,7 @@ namespace BTV_Externinator
 				timeH += 12;
 			}
 			timeH2 = timeH + DateTime.Now.Minute / 60.0f;
-			if (timeH2 > numH) {
+			if (timeH2 >= numH) {
 				numH += 24;
 			}
 			newHours = (numH - timeH2);

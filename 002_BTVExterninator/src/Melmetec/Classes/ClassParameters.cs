@@ -199,35 +199,41 @@ namespace Melmetec.Classes
 			if (File.Exists(prPath + prFile))
 			{
 				StreamReader mySR = new StreamReader(prPath + prFile);
-				do
+				try
 				{
-					ListViewItem myLVI = new ListViewItem();
-					myLVI.Text = mySR.ReadLine();
-					if(myLVI.Text != "")
+					do
 					{
-						string[] myString;
-						myString = myLVI.Text.Split(new Char[] {'='}, 2);
-						myString[0] = myString[0].Trim().ToLower();
-						myString[1] = myString[1].Trim().ToLower();
-						switch(myString[0])
+						ListViewItem myLVI = new ListViewItem();
+						myLVI.Text = mySR.ReadLine();
+						if(myLVI.Text != "")
 						{
-							case "hostname": prHostName = myString[1]; break;
-							case "port": prPort = Convert.ToInt32(myString[1]); break;
-							case "language": prLanguage = Utils.Capitalize(myString[1]); break;
-							case "password": prPassword = myLVI.Text.Split(new Char[] {'='}, 2)[1].Trim(); break;
-							case "maxsearch": prMaxSearch = Convert.ToInt32(myString[1]); break;
-							case "refreshtimer": prRefreshTimer = myString[1]; break;
-							case "height": prHeight = Convert.ToInt32(myString[1]); break;
-							case "width": prWidth = Convert.ToInt32(myString[1]); break;
-							case "locationx": prLocationX = Convert.ToInt32(myString[1]); break;
-							case "locationy": prLocationY = Convert.ToInt32(myString[1]); break;
-							case "autolaunch": prAutoLaunch = Convert.ToBoolean(myString[1]); break;
-							case "launchmin": prLaunchMin = Convert.ToBoolean(myString[1]); break;
-							case "launchdelay": prLaunchDelay = Convert.ToInt32(myString[1]); break;
+							string[] myString;
+							myString = myLVI.Text.Split(new Char[] {'='}, 2);
+							myString[0] = myString[0].Trim().ToLower();
+							myString[1] = myString[1].Trim().ToLower();
+							switch(myString[0])
+							{
+								case "hostname": prHostName = myString[1]; break;
+								case "port": prPort = Convert.ToInt32(myString[1]); break;
+								case "language": prLanguage = Utils.Capitalize(myString[1]); break;
+								case "password": prPassword = myLVI.Text.Split(new Char[] {'='}, 2)[1].Trim(); break;
+								case "maxsearch": prMaxSearch = Convert.ToInt32(myString[1]); break;
+								case "refreshtimer": prRefreshTimer = myString[1]; break;
+								case "height": prHeight = Convert.ToInt32(myString[1]); break;
+								case "width": prWidth = Convert.ToInt32(myString[1]); break;
+								case "locationx": prLocationX = Convert.ToInt32(myString[1]); break;
+								case "locationy": prLocationY = Convert.ToInt32(myString[1]); break;
+								case "autolaunch": prAutoLaunch = Convert.ToBoolean(myString[1]); break;
+								case "launchmin": prLaunchMin = Convert.ToBoolean(myString[1]); break;
+								case "launchdelay": prLaunchDelay = Convert.ToInt32(myString[1]); break;
+							}
 						}
-					}
-				} while (mySR.Peek() != -1);
-				mySR.Close();
+					} while (mySR.Peek() != -1);
+				}
+				finally
+				{
+					mySR.Close();
+				}
 			}
 			else
 			{
