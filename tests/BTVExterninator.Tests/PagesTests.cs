@@ -81,6 +81,10 @@ namespace BTVExterninator.Tests
                 run.Click("Click_Apply");
                 Assert.Equal("0", run.Get<TextBox>("confRefresh").Text);
                 Assert.False(run.Get<System.Timers.Timer>("myTimer").Enabled);
+                run.Get<TextBox>("confPort").Text = "";
+                run.Click("Click_SaveSettings");
+                Assert.Equal(run.Get<ClassParameters>("objPara").Port.ToString(), run.Get<TextBox>("confPort").Text);
+                Assert.Equal(0, run.Get<ClassState>("objState").Wait);
 
                 run.Get<TextBox>("confPort").Text = otherPort.ToString();
                 run.Click("Click_Apply");
@@ -244,6 +248,8 @@ namespace BTVExterninator.Tests
             using (ExterninatorRun run = Started("tabControlMain", "tabServer", "tabControlExpert", "tabTunner"))
             {
                 ComboBox tuners = run.Get<ComboBox>("cbTunerList");
+                tuners.SelectedIndex = 1;
+                Assert.Equal("", run.Get<TextBox>("tbAudio").Text); // no audio device
                 tuners.SelectedIndex = 2;
                 Assert.Equal(new[] { "Card C", "Audio C", "Cable", "2" }, new[] { "tbTunerName", "tbAudio", "cboxChannelLineup", "cboxRepRate" }.Select(box => run.Get<Control>(box).Text));
                 run.Get<CheckBox>("cbEditTuner").Checked = true;
@@ -280,6 +286,22 @@ namespace BTVExterninator.Tests
                 Assert.StartsWith("Garden Hour: \"Winter Roses\"", run.Get<ListBox>("lbTuner").Items[0].ToString());
                 run.Get<CheckBox>("cbSignalActivate").Checked = false;
                 Assert.False(run.Get<System.Timers.Timer>("signalTimer").Enabled);
+            }
+        }
+
+        [Fact]
+        public void SignalShowsARecordingOnATunerOfTheFirstLineup()
+        {
+            string data = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "pages-recording.xml");
+            File.WriteAllText(data, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "pages.xml")).Replace("<Upcoming>", "<Upcoming><Recording Start=\"-10m\" "
+                + "Duration=\"36000000000\" DisplayTitle=\"Garden Hour\" Title=\"Garden Hour\" EPGID=\"EP0004560012\" UniqueChannelID=\"10007\" SourceIndex=\"2\" />"));
+            using (ExterninatorRun run = new ExterninatorRun(data, "Pw"))
+            {
+                run.Start();
+                run.Show("tabControlMain", "tabServer", "tabControlExpert", "tabSignal");
+                run.Get<CheckBox>("cbSignalActivate").Checked = true;
+                run.Get<ComboBox>("cboxSignalTuner").SelectedIndex = 3;
+                Assert.Equal(new[] { "Tuner C", "Cable", "7 - KDDD" }, new[] { "cboxSignalTuner", "cboxSignalLineup", "cboxSignalChannel" }.Select(box => run.Get<ComboBox>(box).Text));
             }
         }
 
@@ -356,7 +378,7 @@ namespace BTVExterninator.Tests
                     .ForEach(field => run.Get<TextBox>(field.Split('=')[0]).Text = field.Split('=')[1]);
                 run.Click("btnAddSelected_Click");
                 run.Show("tabControlTableOfChannels", "tabHDHRChannel");
-                File.WriteAllText(run.Folder + "scan.txt", "SCANNING: 57000000 (us-bcast:2)\nLOCK: 8vsb (ss=100 snq=100 seq=100)\nPROGRAM: 1: 2.1 KAAA\nPROGRAM: none\n"
+                File.WriteAllText(run.Folder + "scan.txt", "SCANNING: 57000000 (us-bcast:2)\nLOCK: 8vsb (ss=100 snq=100 seq=100)\nPROGRAM: 1: 2.1 KAAA\nPROGRAM: none\n \n"
                     + "SCANNING: 69000000 (us-bcast:7, us-irc:7)\nLOCK: 8vsb (ss=90 snq=80 seq=100)\nPROGRAM: 3: 7.1 KDDD\n");
                 run.Get<TextBox>("tbHDHRPrScan").Text = run.Folder + "scan.txt";
                 run.Click("btnHDHRPrLoad_Click");

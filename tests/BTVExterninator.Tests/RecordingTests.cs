@@ -210,7 +210,7 @@ namespace BTVExterninator.Tests
 
                 run.Elapse("closingExecutableEvent");
                 run.Elapse("postProcFirewireEvent");
-                Eventually(() => Read(run.Folder + "calls").EndsWith("vlc:quit\n" + run.Folder + Path.GetFileName(restarted) + "\n")); // the custom program
+                Eventually(() => Read(run.Folder + "calls").EndsWith("vlc:quit\n" + run.Folder + "\\" + Path.GetFileName(restarted) + "\n")); // the custom program, given the file as one argument
                 Assert.DoesNotContain("SubmitChapterList", served.ToString());
                 Assert.False(File.Exists(original));
             }

@@ -49,7 +49,7 @@ namespace BTVExterninator.Tests
         {
             using (ExterninatorRun run = new ExterninatorRun(null))
             {
-                File.WriteAllText(run.Folder + "English2.txt", "apply = Appliquer\n");
+                File.WriteAllText(run.Folder + "English2.txt", "apply = Appliquer + vérifier\n");
                 ClassParameters parameters = run.Get<ClassParameters>("objPara");
                 parameters.Language = "Klingon";
 
@@ -57,7 +57,7 @@ namespace BTVExterninator.Tests
 
                 Assert.Equal("English2", parameters.Language);
                 Assert.Equal("English2", run.Get<TextBox>("confLanguage").Text);
-                Assert.Equal("Appliquer", run.Get<Button>("btnApply").Text);
+                Assert.Equal("Appliquer + vérifier", run.Get<Button>("btnApply").Text);
             }
         }
 

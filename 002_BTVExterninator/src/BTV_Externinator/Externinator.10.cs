@@ -28,7 +28,7 @@ namespace BTV_Externinator
                 {
                     item = new ListViewItem();
                     item.Text = theReader.ReadLine();
-                    if (item.Text != "")
+                    if (item.Text.Contains("("))
                     {
                         cable = item.Text.Split(new char[] { '(' }, 2);
                         max = 1 + cable[1].Length - cable[1].Replace(":", "").Length;

@@ -132,7 +132,7 @@ namespace BTV_Externinator
 						currentSessionBag["SourceIndex"] = Convert.ToString(myIdx - 1);
 						cboxSignalLineup.SelectedIndex = LineupBag.Rank(TunerBag[myIdx - 1], "UserLineup");
 						Fill_SignalChannel(LineupsBag[cboxSignalLineup.SelectedIndex]);
-						cboxSignalChannel.SelectedIndex = LineupsBag[myIdx - 1].Rank(currentSessionBag["UniqueChannelID"], "UniqueChannelID");
+						cboxSignalChannel.SelectedIndex = LineupsBag[cboxSignalLineup.SelectedIndex].Rank(currentSessionBag["UniqueChannelID"], "UniqueChannelID");
 						signalTimer.Start();
 						return;
 					}

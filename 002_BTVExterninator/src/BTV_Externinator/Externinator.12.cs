@@ -662,7 +662,7 @@ namespace BTV_Externinator
                         if (File.Exists(tbCustomPostProc.Text.Replace(@"\\", @"\")))
                         {
                             myLog(myType + ": submitting the job for post-processing");
-                            Process.Start(tbCustomPostProc.Text, fullName);
+                            Process.Start(tbCustomPostProc.Text, "\"" + fullName + "\"");
                         }
                         else
                         {

@@ -299,7 +299,7 @@ namespace BTV_Externinator {
          tbTuningFile.Text = currentTunerBag["TuningFilename"];
          tbRemote.Text = currentTunerBag["TVRFile"];
          tbWait.Text = currentTunerBag["TransmissionWait"];
-         tbAudio.Text = currentTunerBag["AudioDeviceName"].Split(new char[] {'\\'}, 2)[1].Trim();
+         tbAudio.Text = currentTunerBag["AudioDeviceName"].Substring(currentTunerBag["AudioDeviceName"].IndexOf('\\') + 1).Trim();
 
          if (currentTunerBag["SupportDivX"] != "") {
             cbDivX.Checked = System.Convert.ToBoolean(currentTunerBag["SupportDivX"]);
@@ -417,6 +417,7 @@ namespace BTV_Externinator {
             // Connection failed, report it.
             myLog(myType + ": Failed to connect.");
             objPara.Connected = false;
+            objState.LastConnect = myTick;
          }
       }
 

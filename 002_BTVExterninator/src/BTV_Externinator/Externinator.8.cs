@@ -501,8 +501,13 @@ namespace BTV_Externinator
     private Boolean VerifyApply()
     {
       AddWait();
-      Int32 myPort = Convert.ToInt32(confPort.Text);
-      Int32 myDelay = Convert.ToInt32(tbLaunchDelay.Text);
+      Int32 myPort, myDelay;
+      try
+      {
+        myPort = Convert.ToInt32(confPort.Text);
+        myDelay = Convert.ToInt32(tbLaunchDelay.Text);
+      }
+      catch { fillConfiguration(); DecreaseWait(); return false; }
       Boolean myMinimize = cbLaunchMin.Checked;
 
       String myServer = confServer.Text;

@@ -132,7 +132,7 @@ namespace BTV_Externinator
 				confLanguage.Text = objPara.Language;
 			}
 
-			TextReader TReader = new StreamReader(objPara.Path + theFile, System.Text.Encoding.UTF7);
+			TextReader TReader = new StreamReader(objPara.Path + theFile, System.Text.Encoding.Default);
 
 			// looks at the first '=' sign. Anything on the left is the match, on the right is the value used
 			// if the left side matches "about", the text ("About Externinator") is used
