@@ -347,7 +347,7 @@ namespace BeyondTVLibrary {
                     if (innerTable.ContainsKey(prop.Name))
                     {
                         values = innerTable[prop.Name] as ArrayList;
-                        switch (string.IsInterned(prop.Name))
+                        switch (prop.Name)
                         {
                             case "SearchDisplayTitle":
                             case "SeriesDisplayTitle":
@@ -377,7 +377,7 @@ namespace BeyondTVLibrary {
                     else
                     {
                         values = new ArrayList();
-                        switch (string.IsInterned(prop.Name))
+                        switch (prop.Name)
                         {
                             case "SearchDisplayTitle":
                             case "SeriesDisplayTitle":
