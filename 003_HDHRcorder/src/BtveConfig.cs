@@ -34,7 +34,7 @@ namespace HDHRcorder {
                         HdhrTuner hdhrTuner = new HdhrTuner();
                         hdhrTuner.tuner = c.Substring(0, 1) == "0" ? 0 : 1;
                         hdhrTuner.deviceId = c.Substring(4, 8);
-                        hdhrTuner.port = 5000 + (int)c.ToCharArray()[12] - (int)'0';
+                        hdhrTuner.port = 5000 + c[12] - '0';
                         tuners.Add(hdhrTuner);
                     }
                 }

@@ -29,8 +29,7 @@ namespace HDHRcorder {
                 exitCode = -1;
                 return;
             }
-            System.IO.StreamReader es = process.StandardOutput;
-            response = es.ReadToEnd();
+            response = process.StandardOutput.ReadToEnd();
             process.WaitForExit();
             exitCode = process.ExitCode;
             process.Close();
