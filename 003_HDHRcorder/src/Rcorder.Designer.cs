@@ -31,7 +31,7 @@ namespace HDHRcorder {
             this.runToStopTime = new System.Windows.Forms.ToolStripMenuItem();
             this.changeStopTimeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.multichannel = new System.Windows.Forms.ToolStripMenuItem();
-            this.unfilter = new System.Windows.Forms.ToolStripMenuItem();
+            this.stopTransmission = new System.Windows.Forms.ToolStripMenuItem();
             this.toolsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.viewFileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.helpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -92,7 +92,7 @@ namespace HDHRcorder {
             this.runToStopTime,
             this.changeStopTimeToolStripMenuItem,
             this.multichannel,
-            this.unfilter});
+            this.stopTransmission});
             this.optionsToolStripMenuItem.Name = "optionsToolStripMenuItem";
             this.optionsToolStripMenuItem.Size = new System.Drawing.Size(56, 20);
             this.optionsToolStripMenuItem.Text = "Options";
@@ -118,14 +118,14 @@ namespace HDHRcorder {
             this.multichannel.Text = "Multichannel";
             this.multichannel.Click += new System.EventHandler(this.multichannel_Click);
             // 
-            // unfilter
+            // stopTransmission
             // 
-            this.unfilter.Checked = true;
-            this.unfilter.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.unfilter.Name = "unfilter";
-            this.unfilter.Size = new System.Drawing.Size(205, 22);
-            this.unfilter.Text = "Stop Transmission at end";
-            this.unfilter.Click += new System.EventHandler(this.unfilter_Click);
+            this.stopTransmission.Checked = true;
+            this.stopTransmission.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.stopTransmission.Name = "stopTransmission";
+            this.stopTransmission.Size = new System.Drawing.Size(205, 22);
+            this.stopTransmission.Text = "Stop Transmission at end";
+            this.stopTransmission.Click += new System.EventHandler(this.stopTransmission_Click);
             // 
             // toolsToolStripMenuItem
             // 
@@ -387,7 +387,7 @@ namespace HDHRcorder {
         private System.Windows.Forms.ToolStripMenuItem runToStopTime;
         private System.Windows.Forms.ToolStripMenuItem changeStopTimeToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem multichannel;
-        private System.Windows.Forms.ToolStripMenuItem unfilter;
+        private System.Windows.Forms.ToolStripMenuItem stopTransmission;
         private System.Windows.Forms.ToolStripMenuItem toolsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem viewFileToolStripMenuItem;
         private System.ComponentModel.BackgroundWorker SilicondustWorker;

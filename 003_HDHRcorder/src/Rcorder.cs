@@ -159,7 +159,7 @@ namespace HDHRcorder {
         public static bool stopflag = false;
         public static long filesize = 0;
 
-        private bool drainUdp = true;   // set to false before exiting
+        private bool stopTransmissionAtEnd = true;   // set to false before exiting
 
         private bool useSilicondustSave = false;          // Use Silicondust save instead of udp port
         private HdHrConfig silicondustSaver = null;
@@ -242,7 +242,7 @@ namespace HDHRcorder {
         }
 
         public void SetdownHdhrTuner() {
-            if (!drainUdp) return;
+            if (!stopTransmissionAtEnd) return;
             bool passive = hdhrStationId.EndsWith(":0");
             if (passive) return;
 
@@ -255,7 +255,7 @@ namespace HDHRcorder {
             hd.Invoke(s);
             x = hd.ExitCode;
             Debug.Assert(x == 0, hd.Response);
-            drainUdp = false;
+            stopTransmissionAtEnd = false;
         }
         //////////////////////////// Menu 
         private void aboutToolStripMenuItem_Click(object sender, EventArgs e) {
@@ -371,8 +371,8 @@ namespace HDHRcorder {
         private void multichannel_Click(object sender, EventArgs e) {
         }
 
-        private void unfilter_Click(object sender, EventArgs e) {
-            drainUdp = unfilter.Checked = !unfilter.Checked;
+        private void stopTransmission_Click(object sender, EventArgs e) {
+            stopTransmissionAtEnd = stopTransmission.Checked = !stopTransmission.Checked;
         }
 
         private void changeStopTimeToolStripMenuItem_Click(object sender, EventArgs e) {
