@@ -16,7 +16,9 @@ namespace BTV_Externinator
         private void InitializeComponentPart5()
         {
             System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(Externinator));
-            //*** 180 ***//
+            // 
+            // tbChannelCh
+            // 
             this.tbChannelCh.Enabled = false;
             this.tbChannelCh.Location = new System.Drawing.Point(192, 8);
             this.tbChannelCh.Name = "tbChannelCh";
