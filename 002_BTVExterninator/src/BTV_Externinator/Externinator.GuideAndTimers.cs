@@ -105,7 +105,7 @@ namespace BTV_Externinator
 		private void updateTimer(System.Timers.Timer thisTimer, PropertyBagHelper myBag, ulong myOffSet) {
 			thisTimer.Interval = Math.Max(1.0, (Convert.ToDouble(myBag["ActualStart"]) + 
 				Convert.ToDouble(myBag["ActualDuration"]) - 
-				Convert.ToDouble(DateTime.Now.ToFileTime()) - myOffSet) / 10000.0);
+				Convert.ToDouble(DateTime.Now.ToFileTime()) - myOffSet) / inmSec);
 		}
 
 		private void changeEndTimer(string myType, PropertyBagHelper myBag) {
@@ -183,7 +183,7 @@ namespace BTV_Externinator
 				case "QAM":
 					autoExecQAMBag = myExecBag;
 					unTimer = launchExecutableQAM;
-					myOffSet = tunerQAM.EarlyAdd * 600000000.0 / 60.0;
+					myOffSet = tunerQAM.EarlyAdd * oneMin / 60.0;
 					break;
 			}
 
@@ -193,7 +193,7 @@ namespace BTV_Externinator
 				return;
 			}
 			unTimer.Interval = Math.Max(1.0, (Convert.ToDouble(myExecBag["ActualStart"]) -
-				Convert.ToDouble(DateTime.Now.ToFileTime()) - myOffSet) / 10000.0);
+				Convert.ToDouble(DateTime.Now.ToFileTime()) - myOffSet) / inmSec);
 			unTimer.Start();
 			myLog(myType + ": Setting up to record \"" +
 				myExecBag["DisplayTitle"] + "\" at " +

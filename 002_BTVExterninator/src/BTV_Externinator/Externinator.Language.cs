@@ -215,7 +215,7 @@ namespace BTV_Externinator
 
 						case "btvexterninator": 
 							this.Text = ssText[1]; myNotifyIcon.Text = ssText[1]; 
-							lblVersion.Text = ssText[1] + ": version 0.75 (beta - 2)"; 
+							lblVersion.Text = ssText[1] + ": " + version; 
 							break;
 
 						case "btvserver": 

@@ -390,7 +390,7 @@ namespace BTV_Externinator {
       private void Externinator_Load(object sender, System.EventArgs e) {
          AddWait();
          this.ResizeRedraw = true;
-         myLog("Starting BTV-Externinator version 0.75 (beta - 2)");
+         myLog("Starting BTV-Externinator " + version);
          objPara.ReadFromFile();
 
          this.ClientSize      = new System.Drawing.Size(objPara.Width, objPara.Height);
