@@ -147,7 +147,7 @@ public class Utils
 
 	public static string FixDecimal(string textToFix)
 	{
-		if (System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator.ToString() == ",")
+		if (System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator == ",")
 		{
 			return textToFix.Replace(".",",");
 		}
@@ -1425,7 +1425,7 @@ public class Utils
 		{
 			if(rkApp.GetValue("BTV-Externinator") == null)
 			{
-				rkApp.SetValue("BTV-Externinator", Application.ExecutablePath.ToString()+" "+Application.StartupPath.ToString()+@"\");
+				rkApp.SetValue("BTV-Externinator", Application.ExecutablePath+" "+Application.StartupPath+@"\");
 			}
 			rkApp.Close();
 		}

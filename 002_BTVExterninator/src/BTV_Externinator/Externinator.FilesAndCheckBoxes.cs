@@ -316,8 +316,8 @@ namespace BTV_Externinator
             Controls["VLCPort"] = tbVLCPort.Text;
             Controls["ConfBackColor"] = Utils.ColorToText(Background.Color);
             Controls["FontColor"] = Utils.ColorToText(colorFont.Color);
-            Controls["FontLists"] = RecentListView.Font.Name.ToString();
-            Controls["FontPages"] = tabConfiguration.Font.Name.ToString();
+            Controls["FontLists"] = RecentListView.Font.Name;
+            Controls["FontPages"] = tabConfiguration.Font.Name;
             Controls["ListBackColor"] = Utils.ColorToText(listBackground.Color);
             Controls["ListFontColor"] = Utils.ColorToText(colorFontList.Color);
             Controls["SizeFontLists"] = RecentListView.Font.SizeInPoints.ToString();

@@ -639,7 +639,7 @@ namespace BTV_Externinator
 			localBag["Start"] = Utils.DateFromDatabase(localBag["GCode"]);
 			localBag["Duration"] = Utils.DurationFromDatabase(localBag["GCode"]);
 			localBag["Channel"]  = localBag["GCode"].Substring(4, 4) + " - " + 
-				Convert.ToString(localBag["GCode"].Substring(8, 4));
+				localBag["GCode"].Substring(8, 4);
 			localBag["OverTimeFlag"] = aReader["PL_OverTimeFlag"].ToString();
 			localBag["DisplayTitle"] = aReader["PL_Name"].ToString();
 			localBag["Record"] = aReader["PL_Record"].ToString();

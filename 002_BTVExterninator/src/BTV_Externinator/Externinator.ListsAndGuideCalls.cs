@@ -112,7 +112,7 @@ namespace BTV_Externinator
 
             if (currentListView.SelectedItems.Count > 0 && currentListView.SelectedItems[0].SubItems[0].Text != "")
             {
-                int myFocusedBagSubItem = Convert.ToInt32(currentListView.SelectedItems[0].SubItems.Count) - 2;
+                int myFocusedBagSubItem = currentListView.SelectedItems[0].SubItems.Count - 2;
                 int myFocusedBagIndex = Convert.ToInt32(currentListView.SelectedItems[0].SubItems[myFocusedBagSubItem].Text);
 
                 if (focusedBag()[myFocusedBagIndex]["Start"] != "")

@@ -161,7 +161,7 @@ namespace BTV_Externinator {
          cbOffPeak.Checked = myGetPropertyAsBool(myBTVSettings, "GenChapterListDeferred");
          cbShowSqueeze.Checked = myGetPropertyAsBool(myBTVSettings, "AutoTranscode");
 
-         cbAutoHD.Checked = ((mySetting== "1") ? 1 : 0) != 0;
+         cbAutoHD.Checked = mySetting == "1";
       }
 
       private void fillGuideData() {
