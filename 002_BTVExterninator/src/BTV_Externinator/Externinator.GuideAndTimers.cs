@@ -319,7 +319,6 @@ namespace BTV_Externinator
 
 		private SuperBag Fill_Bag(string bagCondition) {
 			BTVScheduler myBTVScheduler = new BTVScheduler(objPara.HostName, objPara.Port);
-			PropertyBagHelper myBagHelper = new PropertyBagHelper();
 			SuperBag myBag = new SuperBag();
 
 			switch (bagCondition) {

@@ -390,7 +390,6 @@ namespace BTV_Externinator
         {
             int i = -1;
             int myTunerNumber = -1;
-            BTVScheduler myScheduler = new BTVScheduler(objPara.HostName, objPara.Port);
 
             myClear(myBag.Type);
 

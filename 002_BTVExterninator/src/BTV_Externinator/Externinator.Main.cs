@@ -145,7 +145,6 @@ namespace BTV_Externinator {
          string mySetting;
 
          BTVSettings myBTVSettings = new BTVSettings(objPara.HostName, objPara.Port);
-         BTVGuideUpdater GuideUpdater = new BTVGuideUpdater(objPara.HostName, objPara.Port);
 
          // Set Auto Transcode Option for HD Content - 0.75 - beta 2
 

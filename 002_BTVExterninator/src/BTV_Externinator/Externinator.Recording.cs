@@ -238,10 +238,9 @@ namespace BTV_Externinator
         {
             myLog(myType + ": Setting up the next closing...");
 
-            double myDuration = duration;
             DateTime d = DateTime.Now;
 
-            duration = myDuration - ((Convert.ToDouble(d.ToFileTime()) - Convert.ToDouble(myActiveRec(myType)["ActualStart"])) / inmSec);
+            duration -= ((Convert.ToDouble(d.ToFileTime()) - Convert.ToDouble(myActiveRec(myType)["ActualStart"])) / inmSec);
 
             switch (myType)
             {
@@ -335,7 +334,6 @@ namespace BTV_Externinator
 
             bool overrun = false;
             string postExec = "";
-            string serName = "";
             double offSet = (myType == "QAM") ? 0 : 12000;
             double closingDuration = Convert.ToDouble(myBag["ActualDuration"]) / inmSec - offSet;
 

@@ -562,7 +562,6 @@ namespace BTV_Externinator
     private void btnSaveProp_Click(object sender, System.EventArgs e)
     {
       BTVSettings settings = new BTVSettings(objPara.HostName, objPara.Port);
-      BTVGuideUpdater guideUpdater = new BTVGuideUpdater(objPara.HostName, objPara.Port);
       UInt32 myValue = 0, myRecent = 0, myTimeout = 0, myToggle = 0;
 
       UInt32 myPadding = myGetPropertyAsInt(settings, "Pad");
