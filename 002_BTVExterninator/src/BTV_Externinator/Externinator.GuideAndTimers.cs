@@ -35,18 +35,18 @@ namespace BTV_Externinator
 		private void autoGuideUpdate() {
 			ulong myUpdateDuration = 36000000000ul; // one hour
 			BTVGuideData myBTVGuideData = new BTVGuideData(objPara.HostName, objPara.Port);
-			BTVGuideUpdater myOldBTVGuideUpdater = new BTVGuideUpdater(objPara.HostName, objPara.Port);
+			BTVGuideUpdater myBTVGuideUpdater = new BTVGuideUpdater(objPara.HostName, objPara.Port);
 			BTVLiveTVManager myBTVLiveTVManager = new BTVLiveTVManager(objPara.HostName, objPara.Port);
 			PropertyBagHelper myProperties = new PropertyBagHelper();
 			string myMessage = "";
-			string myOldMessage;
-			uint myPercentComplete = myGetProgress(myOldBTVGuideUpdater, out myOldMessage, out myMessage);
+			string myStage;
+			uint myPercentComplete = myGetProgress(myBTVGuideUpdater, out myStage, out myMessage);
 			ulong myTimeNow = Convert.ToUInt64(DateTime.Now.ToFileTime());
 			ulong myUpdateStart;
 
 			myGetDataExtents(myBTVGuideData);
 			myUpdateStart = myGetLastUpdateTime(myBTVGuideData);
-			myGetNextUpdate(myOldBTVGuideUpdater);
+			myGetNextUpdate(myBTVGuideUpdater);
 			myProperties["Start"] = myTimeNow.ToString();
 			myProperties["Duration"] = myUpdateDuration.ToString();
 
@@ -82,17 +82,17 @@ namespace BTV_Externinator
 				((myUpdateStart + 5ul * myUpdateDuration < myTimeNow) && !cbPartialGuide.Checked)) {
 				// Clean update
 				myLog("GUIDE_UPDATE: Starting a full Guide update");
-				myGuideUpdateStart(myOldBTVGuideUpdater, "Clean");
+				myGuideUpdateStart(myBTVGuideUpdater, "Clean");
 			} else if (cbPartialGuide.Checked) {
 				// Incremental Guide update
 				myLog("GUIDE_UPDATE: Starting an incremental Guide update");
-				myGuideUpdateStart(myOldBTVGuideUpdater, "DiffUpdate");
+				myGuideUpdateStart(myBTVGuideUpdater, "DiffUpdate");
 			} else {
 				myLog("GUIDE_UPDATE: Cancelled, incremental Guide update disabled");
 				return;
 			}
 
-			myPercentComplete = myGetProgress(myOldBTVGuideUpdater, out myOldMessage, out myMessage);
+			myPercentComplete = myGetProgress(myBTVGuideUpdater, out myStage, out myMessage);
 			pbUpdate.Visible = true;
 			lblProgress.Visible = true;
 			lblProgress.Text = myPercentComplete + "% - " + myMessage;
@@ -251,7 +251,7 @@ namespace BTV_Externinator
 			PropertyBagHelper myParameters = new PropertyBagHelper();
 			ulong myProbableDead = 36000000000ul / 4ul;  // 15 minutes before shutdown
 			BTVLiveTVManager myBTVLiveTVManager = new BTVLiveTVManager(objPara.HostName, objPara.Port);
-			bool located;
+			bool initiated;
 
 			myParameters["Start"] = DateTime.Now.ToFileTime().ToString();
 			myParameters["Duration"] = Convert.ToString(myProbableDead);
@@ -265,8 +265,8 @@ namespace BTV_Externinator
 					myLog("REBOOT: Cancelled due to a recording within 15 minutes");
 					return;
 				}
-				located = InitiateSystemShutdown.Shutdown(objPara.HostName, "BTV-Externinator requested a reboot", 0, true, true);
-				if (located) {
+				initiated = InitiateSystemShutdown.Shutdown(objPara.HostName, "BTV-Externinator requested a reboot", 0, true, true);
+				if (initiated) {
 					myLog("REBOOT: Rebooting now");
 					return;
 				} else {

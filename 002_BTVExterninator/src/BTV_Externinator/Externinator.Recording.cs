@@ -79,16 +79,16 @@ namespace BTV_Externinator
 
             string hdhrTuner;
             string hdhrType;
-            string hdhrDevice;
+            string hdhrFilter;
 
             PropertyBagHelper myChannel = HDHRChannelsBag[Index];
 
             hdhrTuner = activeHDHRBag[i]["HDHRTuner"];
             hdhrType = myHDHRType(activeHDHRBag[i]["HDHRType"]);
-            hdhrDevice = myHDHRFilter(myType, myChannel);
+            hdhrFilter = myHDHRFilter(myType, myChannel);
 
-            string hdhrPlaylist;
-            hdhrPlaylist = hdhrTuner + "channelmap us-hrc";
+            string hdhrChannelMap;
+            hdhrChannelMap = hdhrTuner + "channelmap us-hrc";
 
             string hdhrChannel = hdhrTuner + hdhrType + myChannel["RF"];
 
@@ -98,23 +98,23 @@ namespace BTV_Externinator
 
                 if (cbHDHRHrc.Checked)
                 {
-                    myLog(tbExecHDHR.Text + @" " + hdhrPlaylist);
+                    myLog(tbExecHDHR.Text + @" " + hdhrChannelMap);
                 }
 
                 myLog(tbExecHDHR.Text + @" " + hdhrChannel);
-                myLog(tbExecHDHR.Text + @" " + hdhrDevice);
+                myLog(tbExecHDHR.Text + @" " + hdhrFilter);
             }
 
             if (cbHDHRHrc.Checked && activeHDHRBag[i]["HDHRType"] != "OTA")
             {
-                Process.Start(tbExecHDHR.Text, hdhrPlaylist);
+                Process.Start(tbExecHDHR.Text, hdhrChannelMap);
                 System.Threading.Thread.Sleep(500);
             }
 
             Process.Start(tbExecHDHR.Text, hdhrChannel);
             System.Threading.Thread.Sleep(500);
 
-            Process.Start(tbExecHDHR.Text, hdhrDevice);
+            Process.Start(tbExecHDHR.Text, hdhrFilter);
             System.Threading.Thread.Sleep(500);
 
             this.startHDHRRecording(myType);

@@ -351,7 +351,7 @@ namespace BTV_Externinator
       }
     }
 
-    private void Fill_DaysOfData()
+    private void Fill_DelayAndRepeatRate()
     {
       cbDelay.Items.Add("0");
       for (Int32 i = 1; i <= 25; i++)

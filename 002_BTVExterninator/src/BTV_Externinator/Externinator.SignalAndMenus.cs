@@ -903,7 +903,7 @@ namespace BTV_Externinator
 			changeInterval(objPara.RefreshTimer);
 
 			Fill_DailyUpdate();
-			Fill_DaysOfData();
+			Fill_DelayAndRepeatRate();
 			Fill_ExtendRecording();
 			Fill_SignalUpdate();
 
