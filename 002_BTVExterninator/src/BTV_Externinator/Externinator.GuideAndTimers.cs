@@ -111,27 +111,27 @@ namespace BTV_Externinator
 		private void changeEndTimer(string myType, PropertyBagHelper myBag) {
 			ulong myPadding = Convert.ToUInt64(tbPadding.Text);
 			ulong myOffSet = myPadding * oneMin;
-			System.Timers.Timer unTimer = new System.Timers.Timer();
+			System.Timers.Timer closingTimer = new System.Timers.Timer();
 			
 			switch (myType) {
 				case "Firewire":
 					activeRecBag = myBag;
-					unTimer = closingExecutable;
+					closingTimer = closingExecutable;
 					myOffSet += 100000000ul;
 					break;
 				case "HDHR0":
 					activeHDHRBag[0] = myBag;
-					unTimer = closingExecutableHDHR0;
+					closingTimer = closingExecutableHDHR0;
 					myOffSet += 100000000ul;
 					break;
 				case "HDHR1":
 					activeHDHRBag[1] = myBag;
-					unTimer = closingExecutableHDHR1;
+					closingTimer = closingExecutableHDHR1;
 					myOffSet += 100000000ul;
 					break;
 				case "QAM":
 					activeQAMBag = myBag;
-					unTimer = closingExecutableQAM;
+					closingTimer = closingExecutableQAM;
 					myOffSet += tunerQAM.EarlyStop * oneMin / 60ul;
 					break;
 			}
@@ -139,24 +139,24 @@ namespace BTV_Externinator
 			myLog(myType + ": deleting the padding" +
 				" at the end of \"" + myBag["DisplayTitle"] + "\" at " +
 				Utils.DateToText(myBag["ActualStart"]) + ".");
-			updateTimer(unTimer, myBag, myOffSet);
-			unTimer.Start();
+			updateTimer(closingTimer, myBag, myOffSet);
+			closingTimer.Start();
 		}
 			
 		private void changeExecTimer(string myType, PropertyBagHelper myExecBag) {
 			int l;
 			double myOffSet = 0.0;
 			string myDevice = tbHDHRDevice.Text;
-			System.Timers.Timer unTimer = new System.Timers.Timer();
+			System.Timers.Timer launchTimer = new System.Timers.Timer();
 
 			switch (myType) {
 				case "DVB":
 					autoExecDVBBag = myExecBag;
-					unTimer = launchExecutableDVB;
+					launchTimer = launchExecutableDVB;
 					break;
 				case "Firewire":
 					autoExecBag = myExecBag;
-					unTimer = launchExecutable;
+					launchTimer = launchExecutable;
 					break;
 				case "HDHR0":
 					l = findHDHR(0);
@@ -167,7 +167,7 @@ namespace BTV_Externinator
 					autoExecHDHRBag[0]["HDHRTuner"] = myDevice + " set /tuner0/";
 					autoExecHDHRBag[0]["HDHRGetFilter"] = myDevice + " get /tuner0/program";
 					autoExecHDHRBag[0]["HDHRType"] = HDHRListView.Items[l].SubItems[4].Text.Trim();
-					unTimer = launchExecutableHDHR0;
+					launchTimer = launchExecutableHDHR0;
 					break;
 				case "HDHR1":
 					l = findHDHR(1);
@@ -178,23 +178,23 @@ namespace BTV_Externinator
 					autoExecHDHRBag[1]["HDHRTuner"] = myDevice + " set /tuner1/";
 					autoExecHDHRBag[1]["HDHRGetFilter"] = myDevice + " get /tuner1/program";
 					autoExecHDHRBag[1]["HDHRType"] = HDHRListView.Items[l].SubItems[4].Text.Trim();
-					unTimer = launchExecutableHDHR1;
+					launchTimer = launchExecutableHDHR1;
 					break;
 				case "QAM":
 					autoExecQAMBag = myExecBag;
-					unTimer = launchExecutableQAM;
+					launchTimer = launchExecutableQAM;
 					myOffSet = tunerQAM.EarlyAdd * oneMin / 60.0;
 					break;
 			}
 
 			if (myExecBag["ActualStart"] == "") {
 				myLog(myType + ": Nothing to record on the External tuner");
-				unTimer.Stop();
+				launchTimer.Stop();
 				return;
 			}
-			unTimer.Interval = Math.Max(1.0, (Convert.ToDouble(myExecBag["ActualStart"]) -
+			launchTimer.Interval = Math.Max(1.0, (Convert.ToDouble(myExecBag["ActualStart"]) -
 				Convert.ToDouble(DateTime.Now.ToFileTime()) - myOffSet) / inmSec);
-			unTimer.Start();
+			launchTimer.Start();
 			myLog(myType + ": Setting up to record \"" +
 				myExecBag["DisplayTitle"] + "\" at " +
 				Utils.DateToText(myExecBag["ActualStart"]) + ".");

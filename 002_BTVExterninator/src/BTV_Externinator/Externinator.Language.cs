@@ -139,12 +139,12 @@ namespace BTV_Externinator
 
 			do
 			{
-				ListViewItem x3 = new ListViewItem();
-				x3.Text = TReader.ReadLine();
-				if(x3.Text != "")
+				ListViewItem item = new ListViewItem();
+				item.Text = TReader.ReadLine();
+				if(item.Text != "")
 				{
 					String[] ssText;
-					ssText = x3.Text.Split(new char[1]{'='},2 );
+					ssText = item.Text.Split(new char[1]{'='},2 );
 
 					if(ssText.Length < 2)
 						continue;
