@@ -1441,7 +1441,6 @@ public class Utils
 		{
 			if(rkApp.GetValue("CaptureNativeMpeg") != null)
 			{
-				rkApp.GetValue("CaptureNativeMpeg").ToString();
 				if (rkApp.GetValue("CaptureNativeMpeg").ToString().Trim('0') == "") returnValue = ".tp";
 				else returnValue = ".mpg";
 			}
