@@ -147,7 +147,7 @@ public class Utils
 
 	public static string FixDecimal(string textToFix)
 	{
-		if (System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator.ToString() == ",")
+		if (System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator == ",")
 		{
 			return textToFix.Replace(".",",");
 		}
@@ -1425,7 +1425,7 @@ public class Utils
 		{
 			if(rkApp.GetValue("BTV-Externinator") == null)
 			{
-				rkApp.SetValue("BTV-Externinator", Application.ExecutablePath.ToString()+" "+Application.StartupPath.ToString()+@"\");
+				rkApp.SetValue("BTV-Externinator", Application.ExecutablePath+" "+Application.StartupPath+@"\");
 			}
 			rkApp.Close();
 		}
@@ -1441,7 +1441,6 @@ public class Utils
 		{
 			if(rkApp.GetValue("CaptureNativeMpeg") != null)
 			{
-				rkApp.GetValue("CaptureNativeMpeg").ToString();
 				if (rkApp.GetValue("CaptureNativeMpeg").ToString().Trim('0') == "") returnValue = ".tp";
 				else returnValue = ".mpg";
 			}

@@ -145,7 +145,6 @@ namespace BTV_Externinator {
          string mySetting;
 
          BTVSettings myBTVSettings = new BTVSettings(objPara.HostName, objPara.Port);
-         BTVGuideUpdater GuideUpdater = new BTVGuideUpdater(objPara.HostName, objPara.Port);
 
          // Set Auto Transcode Option for HD Content - 0.75 - beta 2
 
@@ -161,7 +160,7 @@ namespace BTV_Externinator {
          cbOffPeak.Checked = myGetPropertyAsBool(myBTVSettings, "GenChapterListDeferred");
          cbShowSqueeze.Checked = myGetPropertyAsBool(myBTVSettings, "AutoTranscode");
 
-         cbAutoHD.Checked = ((mySetting== "1") ? 1 : 0) != 0;
+         cbAutoHD.Checked = mySetting == "1";
       }
 
       private void fillGuideData() {
@@ -390,7 +389,7 @@ namespace BTV_Externinator {
       private void Externinator_Load(object sender, System.EventArgs e) {
          AddWait();
          this.ResizeRedraw = true;
-         myLog("Starting BTV-Externinator version 0.75 (beta - 2)");
+         myLog("Starting BTV-Externinator " + version);
          objPara.ReadFromFile();
 
          this.ClientSize      = new System.Drawing.Size(objPara.Width, objPara.Height);

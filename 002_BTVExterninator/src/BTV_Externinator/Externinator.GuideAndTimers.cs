@@ -35,18 +35,18 @@ namespace BTV_Externinator
 		private void autoGuideUpdate() {
 			ulong myUpdateDuration = 36000000000ul; // one hour
 			BTVGuideData myBTVGuideData = new BTVGuideData(objPara.HostName, objPara.Port);
-			BTVGuideUpdater myOldBTVGuideUpdater = new BTVGuideUpdater(objPara.HostName, objPara.Port);
+			BTVGuideUpdater myBTVGuideUpdater = new BTVGuideUpdater(objPara.HostName, objPara.Port);
 			BTVLiveTVManager myBTVLiveTVManager = new BTVLiveTVManager(objPara.HostName, objPara.Port);
 			PropertyBagHelper myProperties = new PropertyBagHelper();
 			string myMessage = "";
-			string myOldMessage;
-			uint myPercentComplete = myGetProgress(myOldBTVGuideUpdater, out myOldMessage, out myMessage);
+			string myStage;
+			uint myPercentComplete = myGetProgress(myBTVGuideUpdater, out myStage, out myMessage);
 			ulong myTimeNow = Convert.ToUInt64(DateTime.Now.ToFileTime());
 			ulong myUpdateStart;
 
 			myGetDataExtents(myBTVGuideData);
 			myUpdateStart = myGetLastUpdateTime(myBTVGuideData);
-			myGetNextUpdate(myOldBTVGuideUpdater);
+			myGetNextUpdate(myBTVGuideUpdater);
 			myProperties["Start"] = myTimeNow.ToString();
 			myProperties["Duration"] = myUpdateDuration.ToString();
 
@@ -82,17 +82,17 @@ namespace BTV_Externinator
 				((myUpdateStart + 5ul * myUpdateDuration < myTimeNow) && !cbPartialGuide.Checked)) {
 				// Clean update
 				myLog("GUIDE_UPDATE: Starting a full Guide update");
-				myGuideUpdateStart(myOldBTVGuideUpdater, "Clean");
+				myGuideUpdateStart(myBTVGuideUpdater, "Clean");
 			} else if (cbPartialGuide.Checked) {
 				// Incremental Guide update
 				myLog("GUIDE_UPDATE: Starting an incremental Guide update");
-				myGuideUpdateStart(myOldBTVGuideUpdater, "DiffUpdate");
+				myGuideUpdateStart(myBTVGuideUpdater, "DiffUpdate");
 			} else {
 				myLog("GUIDE_UPDATE: Cancelled, incremental Guide update disabled");
 				return;
 			}
 
-			myPercentComplete = myGetProgress(myOldBTVGuideUpdater, out myOldMessage, out myMessage);
+			myPercentComplete = myGetProgress(myBTVGuideUpdater, out myStage, out myMessage);
 			pbUpdate.Visible = true;
 			lblProgress.Visible = true;
 			lblProgress.Text = myPercentComplete + "% - " + myMessage;
@@ -105,33 +105,33 @@ namespace BTV_Externinator
 		private void updateTimer(System.Timers.Timer thisTimer, PropertyBagHelper myBag, ulong myOffSet) {
 			thisTimer.Interval = Math.Max(1.0, (Convert.ToDouble(myBag["ActualStart"]) + 
 				Convert.ToDouble(myBag["ActualDuration"]) - 
-				Convert.ToDouble(DateTime.Now.ToFileTime()) - myOffSet) / 10000.0);
+				Convert.ToDouble(DateTime.Now.ToFileTime()) - myOffSet) / inmSec);
 		}
 
 		private void changeEndTimer(string myType, PropertyBagHelper myBag) {
 			ulong myPadding = Convert.ToUInt64(tbPadding.Text);
 			ulong myOffSet = myPadding * oneMin;
-			System.Timers.Timer unTimer = new System.Timers.Timer();
+			System.Timers.Timer closingTimer = new System.Timers.Timer();
 			
 			switch (myType) {
 				case "Firewire":
 					activeRecBag = myBag;
-					unTimer = closingExecutable;
+					closingTimer = closingExecutable;
 					myOffSet += 100000000ul;
 					break;
 				case "HDHR0":
 					activeHDHRBag[0] = myBag;
-					unTimer = closingExecutableHDHR0;
+					closingTimer = closingExecutableHDHR0;
 					myOffSet += 100000000ul;
 					break;
 				case "HDHR1":
 					activeHDHRBag[1] = myBag;
-					unTimer = closingExecutableHDHR1;
+					closingTimer = closingExecutableHDHR1;
 					myOffSet += 100000000ul;
 					break;
 				case "QAM":
 					activeQAMBag = myBag;
-					unTimer = closingExecutableQAM;
+					closingTimer = closingExecutableQAM;
 					myOffSet += tunerQAM.EarlyStop * oneMin / 60ul;
 					break;
 			}
@@ -139,24 +139,24 @@ namespace BTV_Externinator
 			myLog(myType + ": deleting the padding" +
 				" at the end of \"" + myBag["DisplayTitle"] + "\" at " +
 				Utils.DateToText(myBag["ActualStart"]) + ".");
-			updateTimer(unTimer, myBag, myOffSet);
-			unTimer.Start();
+			updateTimer(closingTimer, myBag, myOffSet);
+			closingTimer.Start();
 		}
 			
 		private void changeExecTimer(string myType, PropertyBagHelper myExecBag) {
 			int l;
 			double myOffSet = 0.0;
 			string myDevice = tbHDHRDevice.Text;
-			System.Timers.Timer unTimer = new System.Timers.Timer();
+			System.Timers.Timer launchTimer = new System.Timers.Timer();
 
 			switch (myType) {
 				case "DVB":
 					autoExecDVBBag = myExecBag;
-					unTimer = launchExecutableDVB;
+					launchTimer = launchExecutableDVB;
 					break;
 				case "Firewire":
 					autoExecBag = myExecBag;
-					unTimer = launchExecutable;
+					launchTimer = launchExecutable;
 					break;
 				case "HDHR0":
 					l = findHDHR(0);
@@ -167,7 +167,7 @@ namespace BTV_Externinator
 					autoExecHDHRBag[0]["HDHRTuner"] = myDevice + " set /tuner0/";
 					autoExecHDHRBag[0]["HDHRGetFilter"] = myDevice + " get /tuner0/program";
 					autoExecHDHRBag[0]["HDHRType"] = HDHRListView.Items[l].SubItems[4].Text.Trim();
-					unTimer = launchExecutableHDHR0;
+					launchTimer = launchExecutableHDHR0;
 					break;
 				case "HDHR1":
 					l = findHDHR(1);
@@ -178,23 +178,23 @@ namespace BTV_Externinator
 					autoExecHDHRBag[1]["HDHRTuner"] = myDevice + " set /tuner1/";
 					autoExecHDHRBag[1]["HDHRGetFilter"] = myDevice + " get /tuner1/program";
 					autoExecHDHRBag[1]["HDHRType"] = HDHRListView.Items[l].SubItems[4].Text.Trim();
-					unTimer = launchExecutableHDHR1;
+					launchTimer = launchExecutableHDHR1;
 					break;
 				case "QAM":
 					autoExecQAMBag = myExecBag;
-					unTimer = launchExecutableQAM;
-					myOffSet = tunerQAM.EarlyAdd * 600000000.0 / 60.0;
+					launchTimer = launchExecutableQAM;
+					myOffSet = tunerQAM.EarlyAdd * oneMin / 60.0;
 					break;
 			}
 
 			if (myExecBag["ActualStart"] == "") {
 				myLog(myType + ": Nothing to record on the External tuner");
-				unTimer.Stop();
+				launchTimer.Stop();
 				return;
 			}
-			unTimer.Interval = Math.Max(1.0, (Convert.ToDouble(myExecBag["ActualStart"]) -
-				Convert.ToDouble(DateTime.Now.ToFileTime()) - myOffSet) / 10000.0);
-			unTimer.Start();
+			launchTimer.Interval = Math.Max(1.0, (Convert.ToDouble(myExecBag["ActualStart"]) -
+				Convert.ToDouble(DateTime.Now.ToFileTime()) - myOffSet) / inmSec);
+			launchTimer.Start();
 			myLog(myType + ": Setting up to record \"" +
 				myExecBag["DisplayTitle"] + "\" at " +
 				Utils.DateToText(myExecBag["ActualStart"]) + ".");
@@ -251,7 +251,7 @@ namespace BTV_Externinator
 			PropertyBagHelper myParameters = new PropertyBagHelper();
 			ulong myProbableDead = 36000000000ul / 4ul;  // 15 minutes before shutdown
 			BTVLiveTVManager myBTVLiveTVManager = new BTVLiveTVManager(objPara.HostName, objPara.Port);
-			bool located;
+			bool initiated;
 
 			myParameters["Start"] = DateTime.Now.ToFileTime().ToString();
 			myParameters["Duration"] = Convert.ToString(myProbableDead);
@@ -265,8 +265,8 @@ namespace BTV_Externinator
 					myLog("REBOOT: Cancelled due to a recording within 15 minutes");
 					return;
 				}
-				located = InitiateSystemShutdown.Shutdown(objPara.HostName, "BTV-Externinator requested a reboot", 0, true, true);
-				if (located) {
+				initiated = InitiateSystemShutdown.Shutdown(objPara.HostName, "BTV-Externinator requested a reboot", 0, true, true);
+				if (initiated) {
 					myLog("REBOOT: Rebooting now");
 					return;
 				} else {
@@ -319,7 +319,6 @@ namespace BTV_Externinator
 
 		private SuperBag Fill_Bag(string bagCondition) {
 			BTVScheduler myBTVScheduler = new BTVScheduler(objPara.HostName, objPara.Port);
-			PropertyBagHelper myBagHelper = new PropertyBagHelper();
 			SuperBag myBag = new SuperBag();
 
 			switch (bagCondition) {
@@ -639,7 +638,7 @@ namespace BTV_Externinator
 			localBag["Start"] = Utils.DateFromDatabase(localBag["GCode"]);
 			localBag["Duration"] = Utils.DurationFromDatabase(localBag["GCode"]);
 			localBag["Channel"]  = localBag["GCode"].Substring(4, 4) + " - " + 
-				Convert.ToString(localBag["GCode"].Substring(8, 4));
+				localBag["GCode"].Substring(8, 4);
 			localBag["OverTimeFlag"] = aReader["PL_OverTimeFlag"].ToString();
 			localBag["DisplayTitle"] = aReader["PL_Name"].ToString();
 			localBag["Record"] = aReader["PL_Record"].ToString();
